@@ -1,0 +1,1401 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using SWConfigDataSharedLib.Config;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Each hn slot holds the 64-bit value of a GCHandle, not an object pointer, so native memory
+	/// can refer to a managed WorkThread. Init must run before any Get, To or Set, and Free must
+	/// run exactly once at the end.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe FaxConfigProgress.WorkThread GetFaxWorkThread(hn* root)
+	{
+		// The handle is read from the slot on every call. After FreeFaxWorkThreadRoot has zeroed
+		// the slot, GCHandle.FromIntPtr throws here. A target of another type makes the cast throw
+		// InvalidCastException.
+		return (FaxConfigProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe FaxConfigProgress.WorkThread ToFaxWorkThread(hn* root)
+	{
+		// This does the same as GetFaxWorkThread. It returns null while no thread has been stored,
+		// because Init allocates the handle with a null target.
+		return (FaxConfigProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hn* SetFaxWorkThread(hn* root, FaxConfigProgress.WorkThread target)
+	{
+		// The existing handle is reused and only its target changes, so the slot value stays the
+		// same. Storing null releases the old WorkThread for collection without freeing the
+		// handle.
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeFaxWorkThreadRoot(hn* root)
+	{
+		// The slot is zeroed after Free so it no longer holds the freed handle value. Any later
+		// access through this slot then fails in FromIntPtr instead of reading a recycled handle.
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hn* InitFaxWorkThreadRoot(hn* root)
+	{
+		// The handle is allocated as a normal (not pinned) handle with no target. It keeps
+		// whatever Set stores alive until Free is called, and each Init allocates a new handle.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageFaxSummary()
+	{
+		// Each Create function allocates the page's fixed byte size with the native allocator and
+		// then runs the constructor helper on that memory. The size must match the native class
+		// layout.
+		CWizPageFaxSummary* ptr = (CWizPageFaxSummary*)@new(664uL);
+		// flag becomes true only once the constructor helper has returned or allocation gave null.
+		// If the constructor throws, the finally block frees the raw memory through the unwind
+		// deleter, so no half-built page leaks.
+		bool flag = false;
+		CWizPageFaxSummary* result;
+		try
+		{
+			// A failed allocation returns null to the caller instead of throwing, so callers must
+			// check the result.
+			if (ptr == (CWizPageFaxSummary*)null)
+			{
+				result = (CWizPageFaxSummary*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dkk(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		// The caller owns the returned page and reaches it through its CObject base.
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageFaxSummaryRuntimeClass()
+	{
+		return cpm();
+	}
+
+	/// <summary>
+	/// The slot holds a GCHandle whose target is the ConfigFax instance. The cast throws if the
+	/// target is another type.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe ConfigFax GetConfigFax(eb* root)
+	{
+		return (ConfigFax)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	internal static unsafe CObject* CreateWizPageFinished()
+	{
+		CWizPageFinished* ptr = (CWizPageFinished*)@new(440uL);
+		bool flag = false;
+		CWizPageFinished* result;
+		try
+		{
+			if (ptr == (CWizPageFinished*)null)
+			{
+				result = (CWizPageFinished*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dky(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageFinishedRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe CObject* CreateWizPageIMSetup()
+	{
+		WizPages.CWizPageIMSetup* ptr = (WizPages.CWizPageIMSetup*)@new(448uL);
+		bool flag = false;
+		WizPages.CWizPageIMSetup* result;
+		try
+		{
+			if (ptr == (WizPages.CWizPageIMSetup*)null)
+			{
+				result = (WizPages.CWizPageIMSetup*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dlm(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageIMSetupRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageIMSetupMessageMap(WizPages.CWizPageIMSetup* page)
+	{
+		return dlr();
+	}
+
+	internal static unsafe CObject* CreateWizPageIntro()
+	{
+		CWizPageIntro* ptr = (CWizPageIntro*)@new(440uL);
+		bool flag = false;
+		CWizPageIntro* result;
+		try
+		{
+			if (ptr == (CWizPageIntro*)null)
+			{
+				result = (CWizPageIntro*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dlz(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageIntroRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseActivationKey()
+	{
+		WizPages.CWizPageLicenseActivationKey* ptr = (WizPages.CWizPageLicenseActivationKey*)@new(472uL);
+		bool flag = false;
+		WizPages.CWizPageLicenseActivationKey* result;
+		try
+		{
+			if (ptr == (WizPages.CWizPageLicenseActivationKey*)null)
+			{
+				result = (WizPages.CWizPageLicenseActivationKey*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dmj(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationKeyRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationKeyMessageMap(WizPages.CWizPageLicenseActivationKey* page)
+	{
+		return dmo();
+	}
+
+	/// <summary>
+	/// The hp slot follows the same handle protocol as the fax WorkThread slot: Init, then Set or
+	/// Get, then Free exactly once.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe WizPageLicenseActivationKey.WorkThread GetActivationKeyWorkThread(hp* root)
+	{
+		return (WizPageLicenseActivationKey.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe WizPageLicenseActivationKey.WorkThread ToActivationKeyWorkThread(hp* root)
+	{
+		return (WizPageLicenseActivationKey.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hp* SetActivationKeyWorkThread(hp* root, WizPageLicenseActivationKey.WorkThread target)
+	{
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeActivationKeyWorkThreadRoot(hp* root)
+	{
+		// The slot is zeroed so later use fails in FromIntPtr instead of reaching a freed handle.
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hp* InitActivationKeyWorkThreadRoot(hp* root)
+	{
+		// The new handle starts with a null target, so Get returns null until Set stores a
+		// WorkThread.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	/// <summary>
+	/// This frees the handle that keeps the CIpPbxLicenses object alive. After this call,
+	/// GetLicenses on the same slot throws.
+	/// </summary>
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeLicensesRoot(hq* root)
+	{
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hq* InitLicensesRoot(hq* root)
+	{
+		// The handle starts with a null target, so GetLicenses returns null until SetLicenses is
+		// called.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseActivationRequest()
+	{
+		WizPages.CWizPageLicenseActivationRequest* ptr = (WizPages.CWizPageLicenseActivationRequest*)@new(456uL);
+		bool flag = false;
+		WizPages.CWizPageLicenseActivationRequest* result;
+		try
+		{
+			if (ptr == (WizPages.CWizPageLicenseActivationRequest*)null)
+			{
+				result = (WizPages.CWizPageLicenseActivationRequest*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dnf(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationRequestRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationRequestMessageMap(WizPages.CWizPageLicenseActivationRequest* page)
+	{
+		return dnk();
+	}
+
+	/// <summary>
+	/// The hv slot follows the same Init, Set/Get, Free-once protocol as the other work-thread
+	/// slots.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe WizPageLicenseActivationRequest.WorkThread GetActivationRequestWorkThread(hv* root)
+	{
+		return (WizPageLicenseActivationRequest.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe WizPageLicenseActivationRequest.WorkThread ToActivationRequestWorkThread(hv* root)
+	{
+		return (WizPageLicenseActivationRequest.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hv* SetActivationRequestWorkThread(hv* root, WizPageLicenseActivationRequest.WorkThread target)
+	{
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeActivationRequestWorkThreadRoot(hv* root)
+	{
+		// Zeroing the slot after Free keeps a stale handle value from being reused.
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hv* InitActivationRequestWorkThreadRoot(hv* root)
+	{
+		// A new handle is allocated with a null target. Calling Init twice on one slot drops the
+		// first handle without freeing it.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseList()
+	{
+		CWizPageLicenseList* ptr = (CWizPageLicenseList*)@new(688uL);
+		bool flag = false;
+		CWizPageLicenseList* result;
+		try
+		{
+			if (ptr == (CWizPageLicenseList*)null)
+			{
+				result = (CWizPageLicenseList*)null;
+				flag = true;
+			}
+			else
+			{
+				result = doa(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseListRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseListMessageMap(CWizPageLicenseList* page)
+	{
+		return dof();
+	}
+
+	/// <summary>
+	/// This returns the stored license set, or null before SetLicenses has run.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe CIpPbxLicenses GetLicenses(hq* root)
+	{
+		return (CIpPbxLicenses)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe hq* SetLicenses(hq* root, CIpPbxLicenses target)
+	{
+		// Only the handle target is replaced, so the slot value stays stable for native code
+		// holding it.
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseSelect()
+	{
+		CWizPageLicenseSelect* ptr = (CWizPageLicenseSelect*)@new(448uL);
+		bool flag = false;
+		CWizPageLicenseSelect* result;
+		try
+		{
+			if (ptr == (CWizPageLicenseSelect*)null)
+			{
+				result = (CWizPageLicenseSelect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = doq(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseSelectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseServer()
+	{
+		CWizPageLicenseServer* ptr = (CWizPageLicenseServer*)@new(896uL);
+		bool flag = false;
+		CWizPageLicenseServer* result;
+		try
+		{
+			if (ptr == (CWizPageLicenseServer*)null)
+			{
+				result = (CWizPageLicenseServer*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dpe(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseServerRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseServerMessageMap(CWizPageLicenseServer* page)
+	{
+		return dpj();
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseTestServer()
+	{
+		WizPages.CWizPageLicenseTestServer* ptr = (WizPages.CWizPageLicenseTestServer*)@new(1160uL);
+		bool flag = false;
+		WizPages.CWizPageLicenseTestServer* result;
+		try
+		{
+			if (ptr == (WizPages.CWizPageLicenseTestServer*)null)
+			{
+				result = (WizPages.CWizPageLicenseTestServer*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dpx(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseTestServerRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseTestServerMessageMap(WizPages.CWizPageLicenseTestServer* page)
+	{
+		return dqc();
+	}
+
+	/// <summary>
+	/// The check is purely syntactic and does no DNS lookup or connection attempt. A null input
+	/// throws on StartsWith.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool IsHostAndPort(WizPages.CWizPageLicenseTestServer* page, string input)
+	{
+		if (input.StartsWith("http://") || input.StartsWith("https://"))
+		{
+			return false;
+		}
+		// The split uses the last colon, so only the text after the final colon counts as the
+		// port. For example, "[::1]:8080" gives host "[::1]" and port "8080".
+		int num = input.LastIndexOf(':');
+		if (num == -1)
+		{
+			return false;
+		}
+		string text = input.Substring(0, num);
+		string text2 = input.Substring(num + 1);
+		// Both sides must be non-empty. "srv:5000" returns true, while ":5000", "srv:" and "srv"
+		// return false.
+		if (text.Length != 0 && text2.Length != 0)
+		{
+			return true;
+		}
+		return false;
+	}
+
+	internal static unsafe CObject* CreateWizPageLicenseUpdate()
+	{
+		CWizPageLicenseUpdate* ptr = (CWizPageLicenseUpdate*)@new(696uL);
+		bool flag = false;
+		CWizPageLicenseUpdate* result;
+		try
+		{
+			if (ptr == (CWizPageLicenseUpdate*)null)
+			{
+				result = (CWizPageLicenseUpdate*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dqp(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageLicenseUpdateRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageLicenseUpdateMessageMap(CWizPageLicenseUpdate* page)
+	{
+		return dqu();
+	}
+
+	internal static unsafe CObject* CreateWizPagePhoneWhitelistUpdate()
+	{
+		CWizPagePhoneWhitelistUpdate* ptr = (CWizPagePhoneWhitelistUpdate*)@new(440uL);
+		bool flag = false;
+		CWizPagePhoneWhitelistUpdate* result;
+		try
+		{
+			if (ptr == (CWizPagePhoneWhitelistUpdate*)null)
+			{
+				result = (CWizPagePhoneWhitelistUpdate*)null;
+				flag = true;
+			}
+			else
+			{
+				result = drc(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPagePhoneWhitelistUpdateRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe CObject* CreateWizPageRemoteConnectorHint()
+	{
+		CWizPageRemoteConnectorHint* ptr = (CWizPageRemoteConnectorHint*)@new(440uL);
+		bool flag = false;
+		CWizPageRemoteConnectorHint* result;
+		try
+		{
+			if (ptr == (CWizPageRemoteConnectorHint*)null)
+			{
+				result = (CWizPageRemoteConnectorHint*)null;
+				flag = true;
+			}
+			else
+			{
+				result = drn(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageRemoteConnectorHintRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageRemoteConnectorHintMessageMap(CWizPageRemoteConnectorHint* page)
+	{
+		return drs();
+	}
+
+	internal static unsafe CObject* CreateWizPageServices()
+	{
+		CWizPageServices* ptr = (CWizPageServices*)@new(432uL);
+		bool flag = false;
+		CWizPageServices* result;
+		try
+		{
+			if (ptr == (CWizPageServices*)null)
+			{
+				result = (CWizPageServices*)null;
+				flag = true;
+			}
+			else
+			{
+				result = drz(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageServicesRuntimeClass()
+	{
+		return cpm();
+	}
+
+	/// <summary>
+	/// This changes only the in-memory DirectorySecurity. The caller has to apply it to the
+	/// directory, for example with Directory.SetAccessControl, for the change to take effect.
+	/// </summary>
+	internal static void RemoveUsersFullControl(DirectorySecurity dSec)
+	{
+		// The built-in Users group is a well-known SID, so no domain SID is needed and null is
+		// passed.
+		SecurityIdentifier identity = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
+		// RemoveAccessRuleAll removes every Allow rule for the Users SID, whatever rights that
+		// rule grants. The FullControl mask only selects the identity and type, so narrower Users
+		// grants such as read are removed as well. Deny rules stay in place.
+		dSec.RemoveAccessRuleAll(new FileSystemAccessRule(identity, FileSystemRights.FullControl, AccessControlType.Allow));
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlConnect()
+	{
+		CWizPageSqlConnect* ptr = (CWizPageSqlConnect*)@new(1376uL);
+		bool flag = false;
+		CWizPageSqlConnect* result;
+		try
+		{
+			if (ptr == (CWizPageSqlConnect*)null)
+			{
+				result = (CWizPageSqlConnect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dsr(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlConnectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlConnectMessageMap(CWizPageSqlConnect* page)
+	{
+		return dsw();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ei* SetDbConnection(ei* root, SDBConnection target)
+	{
+		// The SDBConnection stays reachable through the handle until it is replaced or the handle
+		// is freed.
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlInstallMode()
+	{
+		CWizPageSqlInstallMode* ptr = (CWizPageSqlInstallMode*)@new(1376uL);
+		bool flag = false;
+		CWizPageSqlInstallMode* result;
+		try
+		{
+			if (ptr == (CWizPageSqlInstallMode*)null)
+			{
+				result = (CWizPageSqlInstallMode*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dtn(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlInstallModeRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlInstallModeMessageMap(CWizPageSqlInstallMode* page)
+	{
+		return dts();
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlProgress()
+	{
+		CWizPageSqlProgress* ptr = (CWizPageSqlProgress*)@new(936uL);
+		bool flag = false;
+		CWizPageSqlProgress* result;
+		try
+		{
+			if (ptr == (CWizPageSqlProgress*)null)
+			{
+				result = (CWizPageSqlProgress*)null;
+				flag = true;
+			}
+			else
+			{
+				result = duf(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlProgressRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlProgressMessageMap(CWizPageSqlProgress* page)
+	{
+		return duk();
+	}
+
+	/// <summary>
+	/// The ic slot uses the same GCHandle protocol: Init once, Set or Get, and Free once.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe WizPageSqlProgress.WorkThread GetSqlProgressWorkThread(ic* root)
+	{
+		return (WizPageSqlProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe WizPageSqlProgress.WorkThread ToSqlProgressWorkThread(ic* root)
+	{
+		return (WizPageSqlProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ic* SetSqlProgressWorkThread(ic* root, WizPageSqlProgress.WorkThread target)
+	{
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeSqlProgressWorkThreadRoot(ic* root)
+	{
+		// After Free the slot is zero, and any later Get or To on it throws.
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe ic* InitSqlProgressWorkThreadRoot(ic* root)
+	{
+		// The handle starts empty, so Get returns null until a WorkThread is stored.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlReportConnect()
+	{
+		CWizPageSqlReportConnect* ptr = (CWizPageSqlReportConnect*)@new(1368uL);
+		bool flag = false;
+		CWizPageSqlReportConnect* result;
+		try
+		{
+			if (ptr == (CWizPageSqlReportConnect*)null)
+			{
+				result = (CWizPageSqlReportConnect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = duw(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportConnectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportConnectMessageMap(CWizPageSqlReportConnect* page)
+	{
+		return dvb();
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlReportDatabase()
+	{
+		CWizPageSqlReportDatabase* ptr = (CWizPageSqlReportDatabase*)@new(1416uL);
+		bool flag = false;
+		CWizPageSqlReportDatabase* result;
+		try
+		{
+			if (ptr == (CWizPageSqlReportDatabase*)null)
+			{
+				result = (CWizPageSqlReportDatabase*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dvm(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportDatabaseRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDatabaseMessageMap(CWizPageSqlReportDatabase* page)
+	{
+		return dvr();
+	}
+
+	/// <summary>
+	/// The ig slot holds the report-database WorkThread through a GCHandle, with the same Init,
+	/// Free-once rules as the other slots.
+	/// </summary>
+	[SecuritySafeCritical]
+	internal static unsafe WizPageSqlReportDatabase.WorkThread GetSqlReportDatabaseWorkThread(ig* root)
+	{
+		return (WizPageSqlReportDatabase.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe WizPageSqlReportDatabase.WorkThread ToSqlReportDatabaseWorkThread(ig* root)
+	{
+		return (WizPageSqlReportDatabase.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ig* SetSqlReportDatabaseWorkThread(ig* root, WizPageSqlReportDatabase.WorkThread target)
+	{
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
+		handle.Target = (object)target;
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeSqlReportDatabaseWorkThreadRoot(ig* root)
+	{
+		// The slot is zeroed after Free so no stale handle value remains.
+		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
+		*(long*)root = 0L;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ig* InitSqlReportDatabaseWorkThreadRoot(ig* root)
+	{
+		// A new handle is allocated with a null target, and each call allocates one more handle.
+		IntPtr value = (IntPtr)GCHandle.Alloc(null);
+		*(long*)root = (long)((void*)value);
+		return root;
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlReportDbSelect()
+	{
+		CWizPageSqlReportDbSelect* ptr = (CWizPageSqlReportDbSelect*)@new(680uL);
+		bool flag = false;
+		CWizPageSqlReportDbSelect* result;
+		try
+		{
+			if (ptr == (CWizPageSqlReportDbSelect*)null)
+			{
+				result = (CWizPageSqlReportDbSelect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dwj(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportDbSelectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDbSelectMessageMap(CWizPageSqlReportDbSelect* page)
+	{
+		return dwo();
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlReportUserSelect()
+	{
+		CWizPageSqlReportUserSelect* ptr = (CWizPageSqlReportUserSelect*)@new(672uL);
+		bool flag = false;
+		CWizPageSqlReportUserSelect* result;
+		try
+		{
+			if (ptr == (CWizPageSqlReportUserSelect*)null)
+			{
+				result = (CWizPageSqlReportUserSelect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dwz(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportUserSelectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportUserSelectMessageMap(CWizPageSqlReportUserSelect* page)
+	{
+		return dxe();
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlUserCreate()
+	{
+		CWizPageSqlUserCreate* ptr = (CWizPageSqlUserCreate*)@new(448uL);
+		bool flag = false;
+		CWizPageSqlUserCreate* result;
+		try
+		{
+			if (ptr == (CWizPageSqlUserCreate*)null)
+			{
+				result = (CWizPageSqlUserCreate*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dxn(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlUserCreateRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlUserCreateMessageMap(CWizPageSqlUserCreate* page)
+	{
+		return dxs();
+	}
+
+	internal static unsafe CObject* CreateWizPageSqlUserSelect()
+	{
+		CWizPageSqlUserSelect* ptr = (CWizPageSqlUserSelect*)@new(672uL);
+		bool flag = false;
+		CWizPageSqlUserSelect* result;
+		try
+		{
+			if (ptr == (CWizPageSqlUserSelect*)null)
+			{
+				result = (CWizPageSqlUserSelect*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dyb(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageSqlUserSelectRuntimeClass()
+	{
+		return cpm();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageSqlUserSelectMessageMap(CWizPageSqlUserSelect* page)
+	{
+		return dyg();
+	}
+
+	internal static unsafe void DestroyVersionInfo(CVersionInfo* info)
+	{
+	}
+
+	/// <summary>
+	/// This creates the _bstr_t's internal data block on first use, so an empty _bstr_t gets
+	/// storage before its buffer is returned. A non-zero slot is returned unchanged.
+	/// </summary>
+	internal static unsafe char** EnsureBstrData(_bstr_t* bstr)
+	{
+		if (*(long*)bstr == 0L)
+		{
+			// Allocation and construction are guarded like the page factories. If construction
+			// throws, the raw 24 bytes are released with delete.
+			_bstr_t.Data_t* ptr = (_bstr_t.Data_t*)@new(24uL);
+			bool flag = false;
+			_bstr_t.Data_t* result;
+			try
+			{
+				if (ptr == null)
+				{
+					result = (_bstr_t.Data_t*)null;
+					flag = true;
+				}
+				else
+				{
+					result = czm(ptr, 0L, false);
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					delete(ptr, 24uL);
+				}
+			}
+			*(long*)bstr = (long)((void*)result);
+			// An allocation failure leaves the slot at zero, and that is raised as a COM error
+			// instead of returning a null buffer.
+			if (*(long*)bstr == 0L)
+			{
+				_com_issue_error(-2147024882);
+			}
+		}
+		// The first field of the data block is read as the character buffer pointer.
+		return (char**)(*(long*)bstr);
+	}
+
+	internal static unsafe CObject* CreateWizPageVelvodexServer()
+	{
+		CWizPageVelvodexServer* ptr = (CWizPageVelvodexServer*)@new(832uL);
+		bool flag = false;
+		CWizPageVelvodexServer* result;
+		try
+		{
+			if (ptr == (CWizPageVelvodexServer*)null)
+			{
+				result = (CWizPageVelvodexServer*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dyt(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageVelvodexServerRuntimeClass()
+	{
+		return cpm();
+	}
+
+	/// <summary>
+	/// The entry is initialised in place as an ec and returned for chaining. It must be paired with
+	/// DestroyServerEntry.
+	/// </summary>
+	internal static unsafe CWizPageVelvodexServer.es* InitServerEntry(CWizPageVelvodexServer.es* entry)
+	{
+		com((ec*)entry);
+		return entry;
+	}
+
+	/// <summary>
+	/// This destroys the ec part of the entry in place and does not free the entry's own memory.
+	/// </summary>
+	internal static unsafe void DestroyServerEntry(CWizPageVelvodexServer.es* entry)
+	{
+		cok((ec*)entry);
+	}
+
+	internal static unsafe AFX_MSGMAP* GetWizPageVelvodexServerMessageMap(CWizPageVelvodexServer* page)
+	{
+		return dza();
+	}
+
+	internal static unsafe CObject* CreateWizPageUCPortalAdminAccount()
+	{
+		WizPages.CWizPageUCPortalAdminAccount* ptr = (WizPages.CWizPageUCPortalAdminAccount*)@new(1368uL);
+		bool flag = false;
+		WizPages.CWizPageUCPortalAdminAccount* result;
+		try
+		{
+			if (ptr == (WizPages.CWizPageUCPortalAdminAccount*)null)
+			{
+				result = (WizPages.CWizPageUCPortalAdminAccount*)null;
+				flag = true;
+			}
+			else
+			{
+				result = dzo(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageUCPortalAdminAccountRuntimeClass()
+	{
+		return cpm();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool CheckWriteServerPage(CWizPageWriteServer* page)
+	{
+		return false;
+	}
+
+	internal static unsafe CObject* CreateWizPageWriteServer()
+	{
+		CWizPageWriteServer* ptr = (CWizPageWriteServer*)@new(424uL);
+		bool flag = false;
+		CWizPageWriteServer* result;
+		try
+		{
+			if (ptr == (CWizPageWriteServer*)null)
+			{
+				result = (CWizPageWriteServer*)null;
+				flag = true;
+			}
+			else
+			{
+				result = eam(ptr);
+				flag = true;
+			}
+		}
+		finally
+		{
+			if (!flag)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetWizPageWriteServerRuntimeClass()
+	{
+		return cpm();
+	}
+
+	/// <summary>
+	/// The result is a comparison key, not a path to open. Relative input resolves against the
+	/// current directory, and empty or invalid input throws from GetFullPath.
+	/// </summary>
+	internal static string NormalizePath(string strPath)
+	{
+		// Trailing separators are removed and the path is upper-cased with the invariant culture,
+		// so "c:\Data\" and "C:\DATA" both become "C:\DATA". A drive root such as "C:\" becomes
+		// "C:".
+		return Path.GetFullPath(strPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).ToUpperInvariant();
+	}
+
+	internal static unsafe void SetGridCellCoords(CGridCell* cell, int row, int column)
+	{
+	}
+
+	internal static unsafe void SetGridDefaultCellValue(CGridDefaultCell* cell, long value)
+	{
+	}
+}

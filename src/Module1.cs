@@ -1,0 +1,1270 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cim(utils.Service* _this, utils.CommandLauncher* cl)
+    {
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cin(utils.Service* _this, utils.CommandLauncher* cl)
+    {
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cio(utils.Service* _this, utils.CommandLauncher* cl)
+    {
+        return true;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe SWConfigDataSharedLib.Tracing.STraceInfo cjf(bd* _this)
+    {
+        // The native slot stores a GCHandle as a 64-bit integer; the managed object is reached
+        // only through that handle.
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (SWConfigDataSharedLib.Tracing.STraceInfo)gCHandle.Target;
+    }
+
+    internal static unsafe void cjg(msclr.interop.details.bg* _this)
+    {
+        eqg(*(long*)_this);
+    }
+
+    internal unsafe static void cjl(sbyte* pBuff, sbyte* pszFixedBuffer, int nFixedBufferLength)
+    {
+        // The caller's fixed stack buffer is never freed; only a heap buffer that replaced it is
+        // released.
+        if (pBuff != pszFixedBuffer)
+        {
+            free(pBuff);
+        }
+    }
+
+    internal static void cjo()
+    {
+        // Must be read before any other call that could overwrite the thread's last error.
+        uint err = GetLastError();
+        uint hr;
+        // A non-positive value is already an HRESULT and passes through unchanged; a positive
+        // Win32 code keeps its low 16 bits and gets the failure bit and FACILITY_WIN32, e.g. 5
+        // becomes 0x80070005.
+        if ((int)err <= 0)
+        {
+            hr = err;
+        }
+        else
+        {
+            hr = ((err & 0xFFFFu) | 0x80070000u);
+        }
+        cjp((int)hr);
+    }
+
+    internal static void cjp(int hr)
+    {
+        // E_OUTOFMEMORY is raised as an MFC memory exception instead of an OLE exception, so
+        // callers catching CMemoryException see allocation failures.
+        if (hr == -2147024882)
+        {
+            AfxThrowMemoryException();
+        }
+        // Any other HRESULT, including a success code, is thrown as an OLE exception; this method
+        // never returns normally.
+        AfxThrowOleException(hr);
+    }
+
+    internal static unsafe ulong cjs(std.bb* _this)
+    {
+        // Reports the largest signed 64-bit value as the size limit for every instance.
+        return 9223372036854775807uL;
+    }
+
+    internal unsafe static void ckf(std.bk._Bxty* _this)
+    {
+    }
+
+    internal unsafe static void ckg(std.dr* _this)
+    {
+    }
+
+    internal static unsafe void ckm(CCancelDlg* _this)
+    {
+        eqn((CDialog*)_this);
+    }
+
+    internal static unsafe AFX_MSGMAP* cko(CCancelDlg* _this)
+    {
+        return ckp();
+    }
+
+    internal static unsafe int ckt(CDialog* _this, uint nIDTemplate, CWnd* pParentWnd)
+    {
+        // Truncates the template ID to 16 bits before forwarding it to the overload that takes a
+        // 64-bit value.
+        return ckt(_this, (ulong)(ushort)nIDTemplate, pParentWnd);
+    }
+
+    internal unsafe static void ckw(CObject* _this, CDumpContext* dc)
+    {
+    }
+
+    internal unsafe static void ckx(CObject* _this)
+    {
+    }
+
+    internal unsafe static void cky(CObject* _this, CArchive* ar)
+    {
+    }
+
+    internal unsafe static void ckz(CWnd* _this, CDataExchange* pDX)
+    {
+    }
+
+    internal static unsafe void cla(void* p)
+    {
+        delete(p);
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe ConfigFax clb(eb* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (ConfigFax)gCHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe string clc(ec* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (string)gCHandle.Target;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cls(CConfigWizApp* _this, [MarshalAs(UnmanagedType.U1)] bool bAskRetry, [MarshalAs(UnmanagedType.U1)] bool bIpPbxConfigMode)
+    {
+        string[] array = null;
+        // The extra argument is passed only in IP PBX configuration mode; otherwise the second
+        // launch gets no arguments, just like the first.
+        if (bIpPbxConfigMode)
+        {
+            array = new string[1] { "setup" };
+        }
+        // Runs before either launch.
+        clo(_this);
+        // Uses a non-short-circuit AND so the second launch runs even when the first fails; the
+        // result is true only if both succeed.
+        return clw(_this, cln(_this, 117u), bAskRetry, null) & clw(_this, cln(_this, 110u), bAskRetry, array);
+    }
+
+    internal static unsafe Microsoft.Win32.RegistryKey cmo(CConfigWizApp* _this, string strComponentName, [MarshalAs(UnmanagedType.U1)] bool bWritable, [MarshalAs(UnmanagedType.U1)] bool bCreateKey, string strSubKey)
+    {
+        return cmp(_this, cml(_this, 125u), strComponentName, bWritable, bCreateKey, strSubKey);
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe eb* cnu(eb* _this, ConfigFax t)
+    {
+        // Retargets the existing handle instead of allocating a new one, so the slot keeps the
+        // same handle value.
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void cnv(eb* _this)
+    {
+        // Frees the handle and zeroes the slot; the slot must not be read again until it is
+        // re-allocated.
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe eb* cnw(eb* _this)
+    {
+        // Allocates an empty normal handle so later setters can retarget it; every call needs a
+        // matching free or the handle leaks.
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe bd* cnx(bd* _this, SWConfigDataSharedLib.Tracing.STraceInfo t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void cny(bd* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe bd* cnz(bd* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection coa(ei* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (SWConfigDataSharedLib.Config.SDBConnection)gCHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection cob(ei* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (SWConfigDataSharedLib.Config.SDBConnection)gCHandle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void coc(ei* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe ei* cod(ei* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.ServiceProcess.ServiceController[] coe(ej* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (System.ServiceProcess.ServiceController[])gCHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.ServiceProcess.ServiceController[] cof(ej* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (System.ServiceProcess.ServiceController[])gCHandle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe ej* cog(ej* _this, System.ServiceProcess.ServiceController[] t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void coh(ej* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe ej* coi(ej* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe ec* coj(ec* _this, string t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void cok(ec* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe ec* com(ec* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    internal static unsafe uint coq(CWinApp* _this)
+    {
+        // The value returned is fixed at 5000 no matter which application object is passed.
+        return 5000u;
+    }
+
+    internal unsafe static void* cor(CWinApp* _this)
+    {
+        return null;
+    }
+
+    internal static unsafe uint cos(CWinApp* _this)
+    {
+        return 0u;
+    }
+
+    internal unsafe static void delete(void* pointer, void* place, g.__clr_placement_new_t tag)
+    {
+    }
+
+    internal static unsafe void* coz(ulong nSize)
+    {
+        return @new(nSize);
+    }
+
+    internal static unsafe int cpa(CBitmap* _this, uint nIDResource)
+    {
+        // Only the low 16 bits of the ID are kept, as the resource-lookup form of an integer ID
+        // needs.
+        long num = (ushort)nIDResource;
+        return eri((CGdiObject*)_this, (void*)LoadBitmapW(AfxFindResourceHandle(num, 2L), num));
+    }
+
+    internal unsafe static void cpd(CObject* _this)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cph(CConfigWizPage* _this)
+    {
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cpi(CConfigWizPage* _this)
+    {
+        return true;
+    }
+
+    internal static unsafe CRuntimeClass* cpl()
+    {
+        return esg();
+    }
+
+    internal static unsafe CRuntimeClass* cqk()
+    {
+        return esu();
+    }
+
+    internal static unsafe int cqy(CPropertySheet* _this)
+    {
+        return 1;
+    }
+
+    internal static unsafe int cqz(CPropertySheet* _this, HWND__* hWnd)
+    {
+        return 0;
+    }
+
+    internal unsafe static void crb(std.bj._Bxty* _this)
+    {
+    }
+
+    internal static unsafe void crc(std.dn* _this)
+    {
+    }
+
+    internal static unsafe AFX_MSGMAP* crj(CDialogAddKey* _this)
+    {
+        return crk();
+    }
+
+    internal static unsafe CRuntimeClass* crw()
+    {
+        return eto();
+    }
+
+    internal static unsafe AFX_MSGMAP* csc(CDialogConfigureFaxFwd* _this)
+    {
+        return csd();
+    }
+
+    internal unsafe static long csl(CDialogConfigureFaxFwd* _this, ulong wParam, long lParam)
+    {
+        etg((CWnd*)_this, (CCmdTarget*)_this, 0);
+        return 0L;
+    }
+
+    internal unsafe static void csr(std.fa* _this)
+    {
+        csw(_this);
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe UserFwdEntry css(fd* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (UserFwdEntry)gCHandle.Target;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe fd* cst(fd* _this, UserFwdEntry t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void csu(fd* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe fd* csv(fd* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    internal unsafe static void csx(std.fa* _this, int* _First, int* _Last)
+    {
+    }
+
+    internal unsafe static std.fc* csy(std.fc* _this, int* _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)_this = (long)_Parg;
+        return _this;
+    }
+
+    internal unsafe static int* cte(std.fe* _this, ulong _Count)
+    {
+        // Rejects counts whose byte size would overflow 64 bits when multiplied by 4, before the
+        // multiplication happens.
+        if (_Count > 4611686018427387903uL)
+        {
+            cjy();
+        }
+        ulong num = _Count * 4;
+        // A zero count allocates nothing and yields null; requests of 4096 bytes or more take the
+        // separate large-block path.
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        return (int*)result;
+    }
+
+    internal static unsafe AFX_MSGMAP* ctn(CDialogDbError* _this)
+    {
+        return cto();
+    }
+
+    internal static unsafe AFX_MSGMAP* ctx(CDialogDbWarning* _this)
+    {
+        return cty();
+    }
+
+    internal static unsafe AFX_MSGMAP* cuj(CDialogUserPassword* _this)
+    {
+        return cuk();
+    }
+
+    internal unsafe static void cuq(std._Ref_count_base* _this)
+    {
+    }
+
+    internal static unsafe void* cus(std._Ref_count_base* _this, type_info* typeInfo)
+    {
+        return null;
+    }
+
+    internal unsafe static void cuv(utils.DISM* _this, utils.Feature* f)
+    {
+    }
+
+    internal unsafe static void cuw(utils.DISM* _this, utils.Command* c)
+    {
+    }
+
+    internal static unsafe void cvb(utils.DefaultHelper* _this)
+    {
+    }
+
+    internal static unsafe void cvc(utils.Helper* _this)
+    {
+    }
+
+    internal static unsafe char* cwd(utils.Command* c)
+    {
+        return (char*)c;
+    }
+
+    internal static unsafe uint cwj(utils.CommandLauncher* cl)
+    {
+        return 0u;
+    }
+
+    internal static unsafe void cwv(std.fv* _this)
+    {
+        cwx(_this);
+    }
+
+    internal unsafe static void cxa(std.fv* _this, char** _First, char** _Last)
+    {
+    }
+
+    internal unsafe static std.fu* cxi(std.ga* _this, ulong _Count)
+    {
+        // Same guard as above for 16-byte elements: the limit is the largest count whose size fits
+        // in 64 bits.
+        if (_Count > 1152921504606846975uL)
+        {
+            cjy();
+        }
+        ulong num = _Count * 16;
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        return (std.fu*)result;
+    }
+
+    internal unsafe static char** cxm(std.gb* _this, ulong _Count)
+    {
+        // Same guard for 8-byte pointer elements.
+        if (_Count > 2305843009213693951uL)
+        {
+            cjy();
+        }
+        ulong num = _Count * 8;
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        return (char**)result;
+    }
+
+    internal static unsafe utils.FeatureId cxu(utils.FeatureADAM* _this)
+    {
+        return utils.FeatureId.ADAM;
+    }
+
+    internal static unsafe utils.FeatureId cxy(utils.FeatureADAMTools* _this)
+    {
+        return utils.FeatureId.ADAMTools;
+    }
+
+    internal static unsafe void cyn(CInfoDlg* _this)
+    {
+        eqn((CDialog*)_this);
+    }
+
+    internal static unsafe AFX_MSGMAP* cyp(CInfoDlg* _this)
+    {
+        return cyq();
+    }
+
+    internal unsafe static void cyz(utils.Shell* _this)
+    {
+    }
+
+    internal unsafe static void cza(utils.CommandLauncher* _this)
+    {
+    }
+
+    internal static unsafe void czh()
+    {
+        // Registers a cleanup routine to run when the module exits.
+        _atexit_m((delegate*<void>)&czi);
+    }
+
+    internal static unsafe void czk(_bstr_t* _this)
+    {
+        // Releases once and zeroes the pointer, so a second call does nothing.
+        ulong num = (ulong)(*(long*)_this);
+        if (num != 0)
+        {
+            czn(num);
+            *(long*)_this = 0L;
+        }
+    }
+
+    internal unsafe static _bstr_t* czl(_bstr_t* _this, _bstr_t* s)
+    {
+        _bstr_t.Data_t* result;
+        _bstr_t.Data_t* data_t = (_bstr_t.Data_t*)@new(24uL);
+        // The flag is set only once construction has finished or been skipped, so the finally
+        // block frees the raw block only when the constructor throws.
+        bool flag = false;
+        try
+        {
+            if (data_t != null)
+            {
+                result = czm(data_t, _this, s);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(data_t, 24uL);
+            }
+        }
+        // A failed allocation is reported as E_OUTOFMEMORY instead of leaving a null data pointer.
+        if (result == null)
+        {
+            _com_issue_error(-2147024882);
+        }
+        // The old data is released only after the new one is built, so a failure above leaves this
+        // object unchanged.
+        ulong num = (ulong)(*(long*)_this);
+        if (num != 0)
+        {
+            czn(num);
+            *(long*)_this = 0L;
+        }
+        *(long*)_this = (long)result;
+        return _this;
+    }
+
+    internal static unsafe void czp(_variant_t* _this)
+    {
+        VariantClear((tagVARIANT*)_this);
+    }
+
+    internal unsafe static std.bh* czy(std.bh* _this, std.bh* _Right)
+    {
+        // Self-assignment is skipped because clearing the target first would destroy the source.
+        if (_this != _Right)
+        {
+            crd(_this);
+            dab(_this, _Right);
+        }
+        return _this;
+    }
+
+    internal unsafe static ulong dac(std.bh* _this)
+    {
+        // The limit is one less than the largest signed 64-bit value.
+        return 9223372036854775806uL;
+    }
+
+    internal unsafe static char* dae(std.bs* _this, ulong _Count)
+    {
+        // Same guard for 2-byte wide characters.
+        if (_Count > 9223372036854775807uL)
+        {
+            cjy();
+        }
+        ulong num = _Count * 2;
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        return (char*)result;
+    }
+
+    internal unsafe static void dal(CUserBrowser* _this, CDataExchange* pDX)
+    {
+    }
+
+    internal unsafe static long dar(CUserBrowser* _this)
+    {
+        return ery((CDialog*)_this);
+    }
+
+    internal static unsafe AFX_MSGMAP* day(CUserBrowser* _this)
+    {
+        return daz();
+    }
+
+    internal static unsafe void* dbj(char* fileName)
+    {
+        // Opens for read and write with no sharing, always creating and truncating the file, with
+        // normal attributes.
+        return CreateFileW(fileName, 3221225472u, 0u, null, 2u, 128u, null);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dbk(char* fileName)
+    {
+        // Compares with 1 exactly, so any nonzero result other than 1 also counts as failure.
+        return 1 == DeleteFileW(fileName);
+    }
+
+    internal static unsafe CObject* dbm()
+    {
+        // The same two-phase pattern applies in every page factory here: the raw block is freed
+        // through the unwind helper only if the constructor throws, and a null allocation returns
+        // null.
+        CWizPageAccount* cWizPageAccount = (CWizPageAccount*)@new(456uL);
+        bool flag = false;
+        CWizPageAccount* result;
+        try
+        {
+            if (cWizPageAccount != null)
+            {
+                result = dbp(cWizPageAccount);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageAccount);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dbn()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* dbt(CWizPageAccount* _this)
+    {
+        return dbu();
+    }
+
+    internal static unsafe CObject* dco()
+    {
+        CWizPageAdExtension* cWizPageAdExtension = (CWizPageAdExtension*)@new(664uL);
+        bool flag = false;
+        CWizPageAdExtension* result;
+        try
+        {
+            if (cWizPageAdExtension != null)
+            {
+                result = dcr(cWizPageAdExtension);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageAdExtension);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dcp()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* dcv(CWizPageAdExtension* _this)
+    {
+        return dcw();
+    }
+
+    internal static unsafe CObject* dde()
+    {
+        CWizPageConferenceMgr* cWizPageConferenceMgr = (CWizPageConferenceMgr*)@new(448uL);
+        bool flag = false;
+        CWizPageConferenceMgr* result;
+        try
+        {
+            if (cWizPageConferenceMgr != null)
+            {
+                result = ddh(cWizPageConferenceMgr);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageConferenceMgr);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* ddf()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* ddl(CWizPageConferenceMgr* _this)
+    {
+        return ddm();
+    }
+
+    internal static unsafe CObject* ddu()
+    {
+        CWizPageDatabase* cWizPageDatabase = (CWizPageDatabase*)@new(3040uL);
+        bool flag = false;
+        CWizPageDatabase* result;
+        try
+        {
+            if (cWizPageDatabase != null)
+            {
+                result = ddx(cWizPageDatabase);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageDatabase);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* ddv()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* deb(CWizPageDatabase* _this)
+    {
+        return dec();
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Threading.Thread deq(he* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (System.Threading.Thread)gCHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Threading.Thread der(he* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (System.Threading.Thread)gCHandle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe he* des(he* _this, System.Threading.Thread t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void det(he* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe he* deu(he* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe WizPageDatabase.WorkThread dev(hf* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (WizPageDatabase.WorkThread)gCHandle.Target;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe WizPageDatabase.WorkThread dew(hf* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (WizPageDatabase.WorkThread)gCHandle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe hf* dex(hf* _this, WizPageDatabase.WorkThread t)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Target = t;
+        return _this;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void dey(hf* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        gCHandle.Free();
+        *(long*)_this = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe hf* dez(hf* _this)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(null);
+        *(long*)_this = (long)value;
+        return _this;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe string dfa(ec* _this)
+    {
+        IntPtr ptr = new IntPtr(*(long*)_this);
+        GCHandle gCHandle = (GCHandle)ptr;
+        return (string)gCHandle.Target;
+    }
+
+    internal static unsafe CObject* dff()
+    {
+        CWizPageError* cWizPageError = (CWizPageError*)@new(440uL);
+        bool flag = false;
+        CWizPageError* result;
+        try
+        {
+            if (cWizPageError != null)
+            {
+                result = dfi(cWizPageError);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageError);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dfg()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* dfr()
+    {
+        CWizPageExternal* cWizPageExternal = (CWizPageExternal*)@new(704uL);
+        bool flag = false;
+        CWizPageExternal* result;
+        try
+        {
+            if (cWizPageExternal != null)
+            {
+                result = dfu(cWizPageExternal);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageExternal);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dfs()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* dgd()
+    {
+        CWizPageFaxChannel* cWizPageFaxChannel = (CWizPageFaxChannel*)@new(440uL);
+        bool flag = false;
+        CWizPageFaxChannel* result;
+        try
+        {
+            if (cWizPageFaxChannel != null)
+            {
+                result = dgg(cWizPageFaxChannel);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxChannel);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dge()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* dgp()
+    {
+        CWizPageFaxFwdUpgrade0* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade0*)@new(440uL);
+        bool flag = false;
+        CWizPageFaxFwdUpgrade0* result;
+        try
+        {
+            if (cWizPageFaxFwdUpgrade != null)
+            {
+                result = dgs(cWizPageFaxFwdUpgrade);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dgq()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* dhr()
+    {
+        CWizPageFaxFwdUpgrade1* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade1*)@new(2168uL);
+        bool flag = false;
+        CWizPageFaxFwdUpgrade1* result;
+        try
+        {
+            if (cWizPageFaxFwdUpgrade != null)
+            {
+                result = dhu(cWizPageFaxFwdUpgrade);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dhs()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* dih()
+    {
+        CWizPageFaxFwdUpgrade2* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade2*)@new(1152uL);
+        bool flag = false;
+        CWizPageFaxFwdUpgrade2* result;
+        try
+        {
+            if (cWizPageFaxFwdUpgrade != null)
+            {
+                result = dik(cWizPageFaxFwdUpgrade);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* dii()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* dio(CWizPageFaxFwdUpgrade2* _this)
+    {
+        return dip();
+    }
+
+    internal static unsafe CObject* dja()
+    {
+        CWizPageFaxJobsUpgrade* cWizPageFaxJobsUpgrade = (CWizPageFaxJobsUpgrade*)@new(2168uL);
+        bool flag = false;
+        CWizPageFaxJobsUpgrade* result;
+        try
+        {
+            if (cWizPageFaxJobsUpgrade != null)
+            {
+                result = djd(cWizPageFaxJobsUpgrade);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxJobsUpgrade);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* djb()
+    {
+        return cpm();
+    }
+
+    internal static unsafe CObject* djq()
+    {
+        CWizPageFaxProgress* cWizPageFaxProgress = (CWizPageFaxProgress*)@new(936uL);
+        bool flag = false;
+        CWizPageFaxProgress* result;
+        try
+        {
+            if (cWizPageFaxProgress != null)
+            {
+                result = djt(cWizPageFaxProgress);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxProgress);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    internal static unsafe CRuntimeClass* djr()
+    {
+        return cpm();
+    }
+
+    internal static unsafe AFX_MSGMAP* djx(CWizPageFaxProgress* _this)
+    {
+        return djy();
+    }
+}
