@@ -1,0 +1,76 @@
+// Stand-in for the Win32 API that the native code calls (kernel32's files and last error,
+// user32's LoadBitmap), over System.IO and System.Drawing.
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    [ThreadStatic]
+    private static uint _lastError;
+
+    internal static uint GetLastError()
+    {
+        return _lastError;
+    }
+
+    internal static unsafe void* CreateFileW(char* name, uint access, uint share, void* security, uint disposition, uint flags, void* template)
+    {
+        try
+        {
+            // GENERIC_READ (bit 31) and GENERIC_WRITE (bit 30) become FileAccess.Read (1) and Write (2);
+            // the share bits and dispositions 1 to 5 already match FileShare and FileMode.
+            FileAccess fileAccess = (FileAccess)(((access >> 31) & 1) | ((access >> 29) & 2));
+            FileStream stream = new FileStream(new string(name), (FileMode)disposition, fileAccess, (FileShare)share);
+            return (void*)GCHandle.ToIntPtr(GCHandle.Alloc(stream));
+        }
+        catch (FileNotFoundException)
+        {
+            _lastError = 2;
+        }
+        catch (DirectoryNotFoundException)
+        {
+            _lastError = 3;
+        }
+        catch (UnauthorizedAccessException)
+        {
+            _lastError = 5;
+        }
+        catch (IOException)
+        {
+            _lastError = (disposition == 1 && File.Exists(new string(name))) ? 80u : 32u;
+        }
+        return (void*)(-1);
+    }
+
+    internal static unsafe int DeleteFileW(char* name)
+    {
+        string path = new string(name);
+        if (!File.Exists(path))
+        {
+            _lastError = 2;
+            return 0;
+        }
+        try
+        {
+            File.Delete(path);
+            return 1;
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+        {
+            _lastError = 5;
+            return 0;
+        }
+    }
+
+    internal static unsafe void* LoadBitmapW(long hInstance, long id)
+    {
+        // The program's bitmaps are not in the code: every one is a blank 1x1 placeholder.
+        if (hInstance == 0)
+        {
+            return null;
+        }
+        return (void*)GCHandle.ToIntPtr(GCHandle.Alloc(new Bitmap(1, 1)));
+    }
+}
