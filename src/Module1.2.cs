@@ -756,10 +756,16 @@ internal partial class Module1
 		// The built-in Users group is a well-known SID, so no domain SID is needed and null is
 		// passed.
 		SecurityIdentifier identity = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);
-		// RemoveAccessRuleAll removes every Allow rule for the Users SID, whatever rights that
-		// rule grants. The FullControl mask only selects the identity and type, so narrower Users
-		// grants such as read are removed as well. Deny rules stay in place.
-		dSec.RemoveAccessRuleAll(new FileSystemAccessRule(identity, FileSystemRights.FullControl, AccessControlType.Allow));
+		// Every explicit Allow rule for the Users SID is removed, whatever rights that rule grants,
+		// so narrower Users grants such as read are removed as well. Deny rules stay in place.
+		// Each rule is removed on its own: Mono's RemoveAccessRuleAll drops the Deny rules too.
+		foreach (FileSystemAccessRule rule in dSec.GetAccessRules(true, false, typeof(SecurityIdentifier)))
+		{
+			if (rule.AccessControlType == AccessControlType.Allow && rule.IdentityReference.Equals(identity))
+			{
+				dSec.RemoveAccessRuleSpecific(rule);
+			}
+		}
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlConnect()
