@@ -18,7 +18,7 @@ public unsafe class RulesTests
     public void HostAndPortRules()
     {
         Assert.True(Module1.IsHostAndPort(null, "[::1]:8080"));
-        foreach (string input in new[] { "http://srv:5000", "https://srv:5000", ":5000", "srv:", "srv" })
+        foreach (string input in new[] { "http://srv:5000", "https://srv:5000", ":5000", "srv:", "srv", "srv:5000:" })
         {
             Assert.False(Module1.IsHostAndPort(null, input), input);
         }
