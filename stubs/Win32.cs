@@ -17,12 +17,13 @@ internal partial class Module1
 
     internal static unsafe void* CreateFileW(char* name, uint access, uint share, void* security, uint disposition, uint flags, void* template)
     {
+        string path = new string(name);
         try
         {
             // GENERIC_READ (bit 31) and GENERIC_WRITE (bit 30) become FileAccess.Read (1) and Write (2);
             // the share bits and dispositions 1 to 5 already match FileShare and FileMode.
             FileAccess fileAccess = (FileAccess)(((access >> 31) & 1) | ((access >> 29) & 2));
-            FileStream stream = new FileStream(new string(name), (FileMode)disposition, fileAccess, (FileShare)share);
+            FileStream stream = new FileStream(path, (FileMode)disposition, fileAccess, (FileShare)share);
             return (void*)GCHandle.ToIntPtr(GCHandle.Alloc(stream));
         }
         catch (FileNotFoundException)
@@ -39,7 +40,7 @@ internal partial class Module1
         }
         catch (IOException)
         {
-            _lastError = (disposition == 1 && File.Exists(new string(name))) ? 80u : 32u;
+            _lastError = (disposition == 1 && File.Exists(path)) ? 80u : 32u;
         }
         return (void*)(-1);
     }
