@@ -38,9 +38,15 @@ internal partial class Module1
         {
             _lastError = 5;
         }
-        catch (IOException)
+        catch (IOException e)
         {
-            _lastError = (disposition == 1 && File.Exists(path)) ? 80u : 32u;
+            // The runtime's HRESULT carries the Win32 code: 32 sharing violation, 80 file exists, 206 name too long.
+            _lastError = (uint)e.HResult & 0xFFFF;
+        }
+        catch (ArgumentException) when (string.IsNullOrWhiteSpace(path))
+        {
+            // An empty or blank name names no path.
+            _lastError = 3;
         }
         return (void*)(-1);
     }

@@ -210,6 +210,17 @@ public unsafe class NativeTests
             Assert.False(File.Exists(path));
             Assert.False(Module1.dbk(name));
         }
+        // A failure gives INVALID_HANDLE_VALUE and its own error: no path for an empty name, too long for a long one.
+        fixed (char* empty = "")
+        {
+            Assert.True(Module1.dbj(empty) == (void*)(-1));
+            Assert.Equal(3u, Module1.GetLastError());
+        }
+        fixed (char* tooLong = Path.Combine(Path.GetTempPath(), new string('a', 300)))
+        {
+            Assert.True(Module1.dbj(tooLong) == (void*)(-1));
+            Assert.Equal(206u, Module1.GetLastError());
+        }
     }
 
     [Fact]
