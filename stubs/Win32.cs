@@ -26,21 +26,10 @@ internal partial class Module1
             FileStream stream = new FileStream(path, (FileMode)disposition, fileAccess, (FileShare)share);
             return (void*)GCHandle.ToIntPtr(GCHandle.Alloc(stream));
         }
-        catch (FileNotFoundException)
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
         {
-            _lastError = 2;
-        }
-        catch (DirectoryNotFoundException)
-        {
-            _lastError = 3;
-        }
-        catch (UnauthorizedAccessException)
-        {
-            _lastError = 5;
-        }
-        catch (IOException e)
-        {
-            // The runtime's HRESULT carries the Win32 code: 32 sharing violation, 80 file exists, 206 name too long.
+            // The runtime's HRESULT carries the Win32 code: 2 no file, 3 no path, 5 access denied,
+            // 32 sharing violation, 80 file exists, 206 name too long.
             _lastError = (uint)e.HResult & 0xFFFF;
         }
         catch (ArgumentException) when (string.IsNullOrWhiteSpace(path))
