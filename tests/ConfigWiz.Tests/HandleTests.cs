@@ -7,69 +7,62 @@ using Xunit;
 
 public unsafe class HandleTests
 {
+    private delegate T* Init<T>(T* slot) where T : unmanaged;
+    private delegate T* Set<T, V>(T* slot, V target) where T : unmanaged;
+    private delegate void Free<T>(T* slot) where T : unmanaged;
+    private delegate V Get<T, V>(T* slot) where T : unmanaged;
+
     // Init gives a handle with no target, Set keeps the slot value and changes the target, each
     // getter gives it back, Free zeroes the slot.
-    private static void Slot(Action<IntPtr> init, Action<IntPtr> set, object target, Action<IntPtr> free, params Func<IntPtr, object>[] gets)
+    private static void Slot<T, V>(Init<T> init, Set<T, V> set, V target, Free<T> free, params Get<T, V>[] gets) where T : unmanaged
     {
         long slot = 0;
-        IntPtr p = (IntPtr)(&slot);
-        init(p);
+        init((T*)&slot);
         long handle = slot;
         Assert.NotEqual(0L, handle);
-        Assert.Null(gets[0](p));
-        set(p);
+        Assert.Null(gets[0]((T*)&slot));
+        set((T*)&slot, target);
         Assert.Equal(handle, slot);
-        foreach (Func<IntPtr, object> get in gets)
+        foreach (Get<T, V> get in gets)
         {
-            Assert.Same(target, get(p));
+            Assert.Same(target, get((T*)&slot));
         }
-        free(p);
+        free((T*)&slot);
         Assert.Equal(0L, slot);
     }
 
     [Fact]
     public void EachSlotKeepsItsManagedObjectThroughOneHandle()
     {
-        var trace = new STraceInfo();
-        Slot(p => Module1.cnz((bd*)p), p => Module1.cnx((bd*)p, trace), trace, p => Module1.cny((bd*)p), p => Module1.cjf((bd*)p));
-        var fax = new ConfigFax();
-        Slot(p => Module1.cnw((eb*)p), p => Module1.cnu((eb*)p, fax), fax, p => Module1.cnv((eb*)p), p => Module1.clb((eb*)p), p => Module1.GetConfigFax((eb*)p));
-        string text = "server";
-        Slot(p => Module1.com((ec*)p), p => Module1.coj((ec*)p, text), text, p => Module1.cok((ec*)p), p => Module1.clc((ec*)p), p => Module1.dfa((ec*)p));
-        Slot(p => Module1.InitServerEntry((CWizPageVelvodexServer.es*)p), p => Module1.coj((ec*)p, text), text, p => Module1.DestroyServerEntry((CWizPageVelvodexServer.es*)p), p => Module1.clc((ec*)p));
-        var db = new SDBConnection();
-        Slot(p => Module1.cod((ei*)p), p => Module1.SetDbConnection((ei*)p, db), db, p => Module1.coc((ei*)p), p => Module1.coa((ei*)p), p => Module1.cob((ei*)p));
-        var services = new ServiceController[0];
-        Slot(p => Module1.coi((ej*)p), p => Module1.cog((ej*)p, services), services, p => Module1.coh((ej*)p), p => Module1.coe((ej*)p), p => Module1.cof((ej*)p));
-        var entry = new UserFwdEntry();
-        Slot(p => Module1.csv((fd*)p), p => Module1.cst((fd*)p, entry), entry, p => Module1.csu((fd*)p), p => Module1.css((fd*)p));
-        var thread = new Thread(() => { });
-        Slot(p => Module1.deu((he*)p), p => Module1.des((he*)p, thread), thread, p => Module1.det((he*)p), p => Module1.deq((he*)p), p => Module1.der((he*)p));
-        var dbWork = new WizPageDatabase.WorkThread();
-        Slot(p => Module1.dez((hf*)p), p => Module1.dex((hf*)p, dbWork), dbWork, p => Module1.dey((hf*)p), p => Module1.dev((hf*)p), p => Module1.dew((hf*)p));
-        var faxWork = new FaxConfigProgress.WorkThread();
-        Slot(p => Module1.InitFaxWorkThreadRoot((hn*)p), p => Module1.SetFaxWorkThread((hn*)p, faxWork), faxWork, p => Module1.FreeFaxWorkThreadRoot((hn*)p), p => Module1.GetFaxWorkThread((hn*)p), p => Module1.ToFaxWorkThread((hn*)p));
-        var keyWork = new WizPageLicenseActivationKey.WorkThread();
-        Slot(p => Module1.InitActivationKeyWorkThreadRoot((hp*)p), p => Module1.SetActivationKeyWorkThread((hp*)p, keyWork), keyWork, p => Module1.FreeActivationKeyWorkThreadRoot((hp*)p), p => Module1.GetActivationKeyWorkThread((hp*)p), p => Module1.ToActivationKeyWorkThread((hp*)p));
-        var licenses = new CIpPbxLicenses();
-        Slot(p => Module1.InitLicensesRoot((hq*)p), p => Module1.SetLicenses((hq*)p, licenses), licenses, p => Module1.FreeLicensesRoot((hq*)p), p => Module1.GetLicenses((hq*)p));
-        var requestWork = new WizPageLicenseActivationRequest.WorkThread();
-        Slot(p => Module1.InitActivationRequestWorkThreadRoot((hv*)p), p => Module1.SetActivationRequestWorkThread((hv*)p, requestWork), requestWork, p => Module1.FreeActivationRequestWorkThreadRoot((hv*)p), p => Module1.GetActivationRequestWorkThread((hv*)p), p => Module1.ToActivationRequestWorkThread((hv*)p));
-        var sqlWork = new WizPageSqlProgress.WorkThread();
-        Slot(p => Module1.InitSqlProgressWorkThreadRoot((ic*)p), p => Module1.SetSqlProgressWorkThread((ic*)p, sqlWork), sqlWork, p => Module1.FreeSqlProgressWorkThreadRoot((ic*)p), p => Module1.GetSqlProgressWorkThread((ic*)p), p => Module1.ToSqlProgressWorkThread((ic*)p));
-        var reportWork = new WizPageSqlReportDatabase.WorkThread();
-        Slot(p => Module1.InitSqlReportDatabaseWorkThreadRoot((ig*)p), p => Module1.SetSqlReportDatabaseWorkThread((ig*)p, reportWork), reportWork, p => Module1.FreeSqlReportDatabaseWorkThreadRoot((ig*)p), p => Module1.GetSqlReportDatabaseWorkThread((ig*)p), p => Module1.ToSqlReportDatabaseWorkThread((ig*)p));
+        Slot<bd, STraceInfo>(Module1.cnz, Module1.cnx, new STraceInfo(), Module1.cny, Module1.cjf);
+        Slot<eb, ConfigFax>(Module1.cnw, Module1.cnu, new ConfigFax(), Module1.cnv, Module1.clb, Module1.GetConfigFax);
+        Slot<ec, string>(Module1.com, Module1.coj, "server", Module1.cok, Module1.clc, Module1.dfa);
+        Slot<ei, SDBConnection>(Module1.cod, Module1.SetDbConnection, new SDBConnection(), Module1.coc, Module1.coa, Module1.cob);
+        Slot<ej, ServiceController[]>(Module1.coi, Module1.cog, new ServiceController[0], Module1.coh, Module1.coe, Module1.cof);
+        Slot<fd, UserFwdEntry>(Module1.csv, Module1.cst, new UserFwdEntry(), Module1.csu, Module1.css);
+        Slot<he, Thread>(Module1.deu, Module1.des, new Thread(() => { }), Module1.det, Module1.deq, Module1.der);
+        Slot<hf, WizPageDatabase.WorkThread>(Module1.dez, Module1.dex, new WizPageDatabase.WorkThread(), Module1.dey, Module1.dev, Module1.dew);
+        Slot<hn, FaxConfigProgress.WorkThread>(Module1.InitFaxWorkThreadRoot, Module1.SetFaxWorkThread, new FaxConfigProgress.WorkThread(), Module1.FreeFaxWorkThreadRoot, Module1.GetFaxWorkThread, Module1.ToFaxWorkThread);
+        Slot<hp, WizPageLicenseActivationKey.WorkThread>(Module1.InitActivationKeyWorkThreadRoot, Module1.SetActivationKeyWorkThread, new WizPageLicenseActivationKey.WorkThread(), Module1.FreeActivationKeyWorkThreadRoot, Module1.GetActivationKeyWorkThread, Module1.ToActivationKeyWorkThread);
+        Slot<hq, CIpPbxLicenses>(Module1.InitLicensesRoot, Module1.SetLicenses, new CIpPbxLicenses(), Module1.FreeLicensesRoot, Module1.GetLicenses);
+        Slot<hv, WizPageLicenseActivationRequest.WorkThread>(Module1.InitActivationRequestWorkThreadRoot, Module1.SetActivationRequestWorkThread, new WizPageLicenseActivationRequest.WorkThread(), Module1.FreeActivationRequestWorkThreadRoot, Module1.GetActivationRequestWorkThread, Module1.ToActivationRequestWorkThread);
+        Slot<ic, WizPageSqlProgress.WorkThread>(Module1.InitSqlProgressWorkThreadRoot, Module1.SetSqlProgressWorkThread, new WizPageSqlProgress.WorkThread(), Module1.FreeSqlProgressWorkThreadRoot, Module1.GetSqlProgressWorkThread, Module1.ToSqlProgressWorkThread);
+        Slot<ig, WizPageSqlReportDatabase.WorkThread>(Module1.InitSqlReportDatabaseWorkThreadRoot, Module1.SetSqlReportDatabaseWorkThread, new WizPageSqlReportDatabase.WorkThread(), Module1.FreeSqlReportDatabaseWorkThreadRoot, Module1.GetSqlReportDatabaseWorkThread, Module1.ToSqlReportDatabaseWorkThread);
     }
 
     [Fact]
     public void ATargetOfAnotherTypeMakesGetThrow()
     {
-        ec* slot = (ec*)Module1.@new(8);
-        Module1.com(slot);
+        // A server entry is a string slot.
+        var entry = (CWizPageVelvodexServer.es*)Module1.@new(8);
+        ec* slot = (ec*)Module1.InitServerEntry(entry);
+        Assert.Null(Module1.clc(slot));
         Module1.coj(slot, "text");
+        Assert.Equal("text", Module1.clc(slot));
         Assert.Throws<InvalidCastException>(() => Module1.clb((eb*)slot));
         Assert.Throws<InvalidCastException>(() => Module1.GetFaxWorkThread((hn*)slot));
-        Module1.cok(slot);
-        Module1.delete(slot);
+        Module1.DestroyServerEntry(entry);
+        Assert.Equal(0L, *(long*)entry);
+        Module1.delete(entry);
     }
 }
