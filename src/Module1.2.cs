@@ -10,12 +10,12 @@ using SWConfigDataSharedLib.Config;
 internal partial class Module1
 {
 	/// <summary>
-	/// Each hn slot holds the 64-bit value of a GCHandle, not an object pointer, so native memory
+	/// Each FaxWorkThreadRoot slot holds the 64-bit value of a GCHandle, not an object pointer, so native memory
 	/// can refer to a managed WorkThread. Init must run before any Get, To or Set, and Free must
 	/// run exactly once at the end.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe FaxConfigProgress.WorkThread GetFaxWorkThread(hn* root)
+	internal static unsafe FaxConfigProgress.WorkThread GetFaxWorkThread(FaxWorkThreadRoot* root)
 	{
 		// The handle is read from the slot on every call. After FreeFaxWorkThreadRoot has zeroed
 		// the slot, GCHandle.FromIntPtr throws here. A target of another type makes the cast throw
@@ -24,7 +24,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe FaxConfigProgress.WorkThread ToFaxWorkThread(hn* root)
+	internal static unsafe FaxConfigProgress.WorkThread ToFaxWorkThread(FaxWorkThreadRoot* root)
 	{
 		// This does the same as GetFaxWorkThread. It returns null while no thread has been stored,
 		// because Init allocates the handle with a null target.
@@ -33,7 +33,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hn* SetFaxWorkThread(hn* root, FaxConfigProgress.WorkThread target)
+	internal static unsafe FaxWorkThreadRoot* SetFaxWorkThread(FaxWorkThreadRoot* root, FaxConfigProgress.WorkThread target)
 	{
 		// The existing handle is reused and only its target changes, so the slot value stays the
 		// same. Storing null releases the old WorkThread for collection without freeing the
@@ -45,7 +45,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeFaxWorkThreadRoot(hn* root)
+	internal static unsafe void FreeFaxWorkThreadRoot(FaxWorkThreadRoot* root)
 	{
 		// The slot is zeroed after Free so it no longer holds the freed handle value. Any later
 		// access through this slot then fails in FromIntPtr instead of reading a recycled handle.
@@ -55,7 +55,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hn* InitFaxWorkThreadRoot(hn* root)
+	internal static unsafe FaxWorkThreadRoot* InitFaxWorkThreadRoot(FaxWorkThreadRoot* root)
 	{
 		// The handle is allocated as a normal (not pinned) handle with no target. It keeps
 		// whatever Set stores alive until Free is called, and each Init allocates a new handle.
@@ -111,7 +111,7 @@ internal partial class Module1
 	/// target is another type.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe ConfigFax GetConfigFax(eb* root)
+	internal static unsafe ConfigFax GetConfigFax(ConfigFaxRoot* root)
 	{
 		return (ConfigFax)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
@@ -259,24 +259,24 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The hp slot follows the same handle protocol as the fax WorkThread slot: Init, then Set or
+	/// The ActivationKeyWorkThreadRoot slot follows the same handle protocol as the fax WorkThread slot: Init, then Set or
 	/// Get, then Free exactly once.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe WizPageLicenseActivationKey.WorkThread GetActivationKeyWorkThread(hp* root)
+	internal static unsafe WizPageLicenseActivationKey.WorkThread GetActivationKeyWorkThread(ActivationKeyWorkThreadRoot* root)
 	{
 		return (WizPageLicenseActivationKey.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WizPageLicenseActivationKey.WorkThread ToActivationKeyWorkThread(hp* root)
+	internal static unsafe WizPageLicenseActivationKey.WorkThread ToActivationKeyWorkThread(ActivationKeyWorkThreadRoot* root)
 	{
 		return (WizPageLicenseActivationKey.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hp* SetActivationKeyWorkThread(hp* root, WizPageLicenseActivationKey.WorkThread target)
+	internal static unsafe ActivationKeyWorkThreadRoot* SetActivationKeyWorkThread(ActivationKeyWorkThreadRoot* root, WizPageLicenseActivationKey.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
 		handle.Target = (object)target;
@@ -285,7 +285,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeActivationKeyWorkThreadRoot(hp* root)
+	internal static unsafe void FreeActivationKeyWorkThreadRoot(ActivationKeyWorkThreadRoot* root)
 	{
 		// The slot is zeroed so later use fails in FromIntPtr instead of reaching a freed handle.
 		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
@@ -294,7 +294,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hp* InitActivationKeyWorkThreadRoot(hp* root)
+	internal static unsafe ActivationKeyWorkThreadRoot* InitActivationKeyWorkThreadRoot(ActivationKeyWorkThreadRoot* root)
 	{
 		// The new handle starts with a null target, so Get returns null until Set stores a
 		// WorkThread.
@@ -309,7 +309,7 @@ internal partial class Module1
 	/// </summary>
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeLicensesRoot(hq* root)
+	internal static unsafe void FreeLicensesRoot(LicensesRoot* root)
 	{
 		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
 		*(long*)root = 0L;
@@ -317,7 +317,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hq* InitLicensesRoot(hq* root)
+	internal static unsafe LicensesRoot* InitLicensesRoot(LicensesRoot* root)
 	{
 		// The handle starts with a null target, so GetLicenses returns null until SetLicenses is
 		// called.
@@ -365,24 +365,24 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The hv slot follows the same Init, Set/Get, Free-once protocol as the other work-thread
+	/// The ActivationRequestWorkThreadRoot slot follows the same Init, Set/Get, Free-once protocol as the other work-thread
 	/// slots.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe WizPageLicenseActivationRequest.WorkThread GetActivationRequestWorkThread(hv* root)
+	internal static unsafe WizPageLicenseActivationRequest.WorkThread GetActivationRequestWorkThread(ActivationRequestWorkThreadRoot* root)
 	{
 		return (WizPageLicenseActivationRequest.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WizPageLicenseActivationRequest.WorkThread ToActivationRequestWorkThread(hv* root)
+	internal static unsafe WizPageLicenseActivationRequest.WorkThread ToActivationRequestWorkThread(ActivationRequestWorkThreadRoot* root)
 	{
 		return (WizPageLicenseActivationRequest.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hv* SetActivationRequestWorkThread(hv* root, WizPageLicenseActivationRequest.WorkThread target)
+	internal static unsafe ActivationRequestWorkThreadRoot* SetActivationRequestWorkThread(ActivationRequestWorkThreadRoot* root, WizPageLicenseActivationRequest.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
 		handle.Target = (object)target;
@@ -391,7 +391,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeActivationRequestWorkThreadRoot(hv* root)
+	internal static unsafe void FreeActivationRequestWorkThreadRoot(ActivationRequestWorkThreadRoot* root)
 	{
 		// Zeroing the slot after Free keeps a stale handle value from being reused.
 		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
@@ -400,7 +400,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hv* InitActivationRequestWorkThreadRoot(hv* root)
+	internal static unsafe ActivationRequestWorkThreadRoot* InitActivationRequestWorkThreadRoot(ActivationRequestWorkThreadRoot* root)
 	{
 		// A new handle is allocated with a null target. Calling Init twice on one slot drops the
 		// first handle without freeing it.
@@ -451,14 +451,14 @@ internal partial class Module1
 	/// This returns the stored license set, or null before SetLicenses has run.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe CIpPbxLicenses GetLicenses(hq* root)
+	internal static unsafe CIpPbxLicenses GetLicenses(LicensesRoot* root)
 	{
 		return (CIpPbxLicenses)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe hq* SetLicenses(hq* root, CIpPbxLicenses target)
+	internal static unsafe LicensesRoot* SetLicenses(LicensesRoot* root, CIpPbxLicenses target)
 	{
 		// Only the handle target is replaced, so the slot value stays stable for native code
 		// holding it.
@@ -808,7 +808,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ei* SetDbConnection(ei* root, SDBConnection target)
+	internal static unsafe DbConnectionRoot* SetDbConnection(DbConnectionRoot* root, SDBConnection target)
 	{
 		// The SDBConnection stays reachable through the handle until it is replaced or the handle
 		// is freed.
@@ -894,23 +894,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ic slot uses the same GCHandle protocol: Init once, Set or Get, and Free once.
+	/// The SqlProgressWorkThreadRoot slot uses the same GCHandle protocol: Init once, Set or Get, and Free once.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe WizPageSqlProgress.WorkThread GetSqlProgressWorkThread(ic* root)
+	internal static unsafe WizPageSqlProgress.WorkThread GetSqlProgressWorkThread(SqlProgressWorkThreadRoot* root)
 	{
 		return (WizPageSqlProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WizPageSqlProgress.WorkThread ToSqlProgressWorkThread(ic* root)
+	internal static unsafe WizPageSqlProgress.WorkThread ToSqlProgressWorkThread(SqlProgressWorkThreadRoot* root)
 	{
 		return (WizPageSqlProgress.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ic* SetSqlProgressWorkThread(ic* root, WizPageSqlProgress.WorkThread target)
+	internal static unsafe SqlProgressWorkThreadRoot* SetSqlProgressWorkThread(SqlProgressWorkThreadRoot* root, WizPageSqlProgress.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
 		handle.Target = (object)target;
@@ -919,7 +919,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeSqlProgressWorkThreadRoot(ic* root)
+	internal static unsafe void FreeSqlProgressWorkThreadRoot(SqlProgressWorkThreadRoot* root)
 	{
 		// After Free the slot is zero, and any later Get or To on it throws.
 		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
@@ -928,7 +928,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe ic* InitSqlProgressWorkThreadRoot(ic* root)
+	internal static unsafe SqlProgressWorkThreadRoot* InitSqlProgressWorkThreadRoot(SqlProgressWorkThreadRoot* root)
 	{
 		// The handle starts empty, so Get returns null until a WorkThread is stored.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
@@ -1013,24 +1013,24 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ig slot holds the report-database WorkThread through a GCHandle, with the same Init,
+	/// The SqlReportDatabaseWorkThreadRoot slot holds the report-database WorkThread through a GCHandle, with the same Init,
 	/// Free-once rules as the other slots.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe WizPageSqlReportDatabase.WorkThread GetSqlReportDatabaseWorkThread(ig* root)
+	internal static unsafe WizPageSqlReportDatabase.WorkThread GetSqlReportDatabaseWorkThread(SqlReportDatabaseWorkThreadRoot* root)
 	{
 		return (WizPageSqlReportDatabase.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WizPageSqlReportDatabase.WorkThread ToSqlReportDatabaseWorkThread(ig* root)
+	internal static unsafe WizPageSqlReportDatabase.WorkThread ToSqlReportDatabaseWorkThread(SqlReportDatabaseWorkThreadRoot* root)
 	{
 		return (WizPageSqlReportDatabase.WorkThread)GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ig* SetSqlReportDatabaseWorkThread(ig* root, WizPageSqlReportDatabase.WorkThread target)
+	internal static unsafe SqlReportDatabaseWorkThreadRoot* SetSqlReportDatabaseWorkThread(SqlReportDatabaseWorkThreadRoot* root, WizPageSqlReportDatabase.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
 		handle.Target = (object)target;
@@ -1039,7 +1039,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeSqlReportDatabaseWorkThreadRoot(ig* root)
+	internal static unsafe void FreeSqlReportDatabaseWorkThreadRoot(SqlReportDatabaseWorkThreadRoot* root)
 	{
 		// The slot is zeroed after Free so no stale handle value remains.
 		GCHandle.FromIntPtr(new IntPtr(*(long*)root)).Free();
@@ -1048,7 +1048,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ig* InitSqlReportDatabaseWorkThreadRoot(ig* root)
+	internal static unsafe SqlReportDatabaseWorkThreadRoot* InitSqlReportDatabaseWorkThreadRoot(SqlReportDatabaseWorkThreadRoot* root)
 	{
 		// A new handle is allocated with a null target, and each call allocates one more handle.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
@@ -1291,21 +1291,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The entry is initialised in place as an ec and returned for chaining. It must be paired with
+	/// The entry is initialised in place as a StringRoot and returned for chaining. It must be paired with
 	/// DestroyServerEntry.
 	/// </summary>
-	internal static unsafe CWizPageVelvodexServer.es* InitServerEntry(CWizPageVelvodexServer.es* entry)
+	internal static unsafe CWizPageVelvodexServer.ServerEntry* InitServerEntry(CWizPageVelvodexServer.ServerEntry* entry)
 	{
-		com((ec*)entry);
+		InitStringRoot((StringRoot*)entry);
 		return entry;
 	}
 
 	/// <summary>
-	/// This destroys the ec part of the entry in place and does not free the entry's own memory.
+	/// This destroys the StringRoot part of the entry in place and does not free the entry's own memory.
 	/// </summary>
-	internal static unsafe void DestroyServerEntry(CWizPageVelvodexServer.es* entry)
+	internal static unsafe void DestroyServerEntry(CWizPageVelvodexServer.ServerEntry* entry)
 	{
-		cok((ec*)entry);
+		FreeStringRoot((StringRoot*)entry);
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageVelvodexServerMessageMap(CWizPageVelvodexServer* page)

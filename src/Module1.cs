@@ -22,7 +22,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe SWConfigDataSharedLib.Tracing.STraceInfo cjf(bd* _this)
+    internal static unsafe SWConfigDataSharedLib.Tracing.STraceInfo GetTraceInfo(TraceInfoRoot* _this)
     {
         // The native slot stores a GCHandle as a 64-bit integer; the managed object is reached
         // only through that handle.
@@ -131,7 +131,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ConfigFax clb(eb* _this)
+    internal static unsafe ConfigFax ToConfigFax(ConfigFaxRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -139,7 +139,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe string clc(ec* _this)
+    internal static unsafe string GetString(StringRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -170,7 +170,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe eb* cnu(eb* _this, ConfigFax t)
+    internal static unsafe ConfigFaxRoot* SetConfigFax(ConfigFaxRoot* _this, ConfigFax t)
     {
         // Retargets the existing handle instead of allocating a new one, so the slot keeps the
         // same handle value.
@@ -182,7 +182,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void cnv(eb* _this)
+    internal static unsafe void FreeConfigFaxRoot(ConfigFaxRoot* _this)
     {
         // Frees the handle and zeroes the slot; the slot must not be read again until it is
         // re-allocated.
@@ -194,7 +194,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe eb* cnw(eb* _this)
+    internal static unsafe ConfigFaxRoot* InitConfigFaxRoot(ConfigFaxRoot* _this)
     {
         // Allocates an empty normal handle so later setters can retarget it; every call needs a
         // matching free or the handle leaks.
@@ -205,7 +205,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe bd* cnx(bd* _this, SWConfigDataSharedLib.Tracing.STraceInfo t)
+    internal static unsafe TraceInfoRoot* SetTraceInfo(TraceInfoRoot* _this, SWConfigDataSharedLib.Tracing.STraceInfo t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -215,7 +215,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void cny(bd* _this)
+    internal static unsafe void FreeTraceInfoRoot(TraceInfoRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -225,7 +225,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe bd* cnz(bd* _this)
+    internal static unsafe TraceInfoRoot* InitTraceInfoRoot(TraceInfoRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -233,7 +233,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection coa(ei* _this)
+    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection GetDbConnection(DbConnectionRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -241,7 +241,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection cob(ei* _this)
+    internal static unsafe SWConfigDataSharedLib.Config.SDBConnection ToDbConnection(DbConnectionRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -250,7 +250,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void coc(ei* _this)
+    internal static unsafe void FreeDbConnectionRoot(DbConnectionRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -260,7 +260,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ei* cod(ei* _this)
+    internal static unsafe DbConnectionRoot* InitDbConnectionRoot(DbConnectionRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -268,7 +268,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.ServiceProcess.ServiceController[] coe(ej* _this)
+    internal static unsafe System.ServiceProcess.ServiceController[] GetServices(ServicesRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -276,7 +276,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.ServiceProcess.ServiceController[] cof(ej* _this)
+    internal static unsafe System.ServiceProcess.ServiceController[] ToServices(ServicesRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -285,7 +285,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ej* cog(ej* _this, System.ServiceProcess.ServiceController[] t)
+    internal static unsafe ServicesRoot* SetServices(ServicesRoot* _this, System.ServiceProcess.ServiceController[] t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -295,7 +295,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void coh(ej* _this)
+    internal static unsafe void FreeServicesRoot(ServicesRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -305,7 +305,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ej* coi(ej* _this)
+    internal static unsafe ServicesRoot* InitServicesRoot(ServicesRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -314,7 +314,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe ec* coj(ec* _this, string t)
+    internal static unsafe StringRoot* SetString(StringRoot* _this, string t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -324,7 +324,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void cok(ec* _this)
+    internal static unsafe void FreeStringRoot(StringRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -334,7 +334,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ec* com(ec* _this)
+    internal static unsafe StringRoot* InitStringRoot(StringRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -445,7 +445,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe UserFwdEntry css(fd* _this)
+    internal static unsafe UserFwdEntry GetUserFwdEntry(UserFwdEntryRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -454,7 +454,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe fd* cst(fd* _this, UserFwdEntry t)
+    internal static unsafe UserFwdEntryRoot* SetUserFwdEntry(UserFwdEntryRoot* _this, UserFwdEntry t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -464,7 +464,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void csu(fd* _this)
+    internal static unsafe void FreeUserFwdEntryRoot(UserFwdEntryRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -474,7 +474,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe fd* csv(fd* _this)
+    internal static unsafe UserFwdEntryRoot* InitUserFwdEntryRoot(UserFwdEntryRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -897,7 +897,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Threading.Thread deq(he* _this)
+    internal static unsafe System.Threading.Thread GetThread(ThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -905,7 +905,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Threading.Thread der(he* _this)
+    internal static unsafe System.Threading.Thread ToThread(ThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -914,7 +914,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe he* des(he* _this, System.Threading.Thread t)
+    internal static unsafe ThreadRoot* SetThread(ThreadRoot* _this, System.Threading.Thread t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -924,7 +924,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void det(he* _this)
+    internal static unsafe void FreeThreadRoot(ThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -934,7 +934,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe he* deu(he* _this)
+    internal static unsafe ThreadRoot* InitThreadRoot(ThreadRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -942,7 +942,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe WizPageDatabase.WorkThread dev(hf* _this)
+    internal static unsafe WizPageDatabase.WorkThread GetDatabaseWorkThread(DatabaseWorkThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -950,7 +950,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe WizPageDatabase.WorkThread dew(hf* _this)
+    internal static unsafe WizPageDatabase.WorkThread ToDatabaseWorkThread(DatabaseWorkThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -959,7 +959,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe hf* dex(hf* _this, WizPageDatabase.WorkThread t)
+    internal static unsafe DatabaseWorkThreadRoot* SetDatabaseWorkThread(DatabaseWorkThreadRoot* _this, WizPageDatabase.WorkThread t)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -969,7 +969,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void dey(hf* _this)
+    internal static unsafe void FreeDatabaseWorkThreadRoot(DatabaseWorkThreadRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;
@@ -979,7 +979,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecuritySafeCritical]
-    internal static unsafe hf* dez(hf* _this)
+    internal static unsafe DatabaseWorkThreadRoot* InitDatabaseWorkThreadRoot(DatabaseWorkThreadRoot* _this)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)_this = (long)value;
@@ -987,7 +987,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe string dfa(ec* _this)
+    internal static unsafe string ToManagedString(StringRoot* _this)
     {
         IntPtr ptr = new IntPtr(*(long*)_this);
         GCHandle gCHandle = (GCHandle)ptr;

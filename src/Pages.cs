@@ -158,9 +158,9 @@ internal struct CWizPageSqlUserSelect
 [StructLayout(LayoutKind.Sequential, Size = 832)]
 internal struct CWizPageVelvodexServer
 {
-    // A server entry: a string slot that the code treats as an ec.
+    // A server entry: a string slot that the code treats as a StringRoot.
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct es
+    internal struct ServerEntry
     {
     }
 }

@@ -46,72 +46,72 @@ internal struct CVersionInfo
 
 // GCHandle slots: each holds the 64-bit value of a GCHandle.
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct bd
+internal struct TraceInfoRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct eb
+internal struct ConfigFaxRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ec
+internal struct StringRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ei
+internal struct DbConnectionRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ej
+internal struct ServicesRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct fd
+internal struct UserFwdEntryRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct he
+internal struct ThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct hf
+internal struct DatabaseWorkThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct hn
+internal struct FaxWorkThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct hp
+internal struct ActivationKeyWorkThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct hq
+internal struct LicensesRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct hv
+internal struct ActivationRequestWorkThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ic
+internal struct SqlProgressWorkThreadRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ig
+internal struct SqlReportDatabaseWorkThreadRoot
 {
 }
 

@@ -34,33 +34,33 @@ public unsafe class HandleTests
     [Fact]
     public void EachSlotKeepsItsManagedObjectThroughOneHandle()
     {
-        Slot<bd, STraceInfo>(Module1.cnz, Module1.cnx, new STraceInfo(), Module1.cny, Module1.cjf);
-        Slot<eb, ConfigFax>(Module1.cnw, Module1.cnu, new ConfigFax(), Module1.cnv, Module1.clb, Module1.GetConfigFax);
-        Slot<ec, string>(Module1.com, Module1.coj, "server", Module1.cok, Module1.clc, Module1.dfa);
-        Slot<ei, SDBConnection>(Module1.cod, Module1.SetDbConnection, new SDBConnection(), Module1.coc, Module1.coa, Module1.cob);
-        Slot<ej, ServiceController[]>(Module1.coi, Module1.cog, new ServiceController[0], Module1.coh, Module1.coe, Module1.cof);
-        Slot<fd, UserFwdEntry>(Module1.csv, Module1.cst, new UserFwdEntry(), Module1.csu, Module1.css);
-        Slot<he, Thread>(Module1.deu, Module1.des, new Thread(() => { }), Module1.det, Module1.deq, Module1.der);
-        Slot<hf, WizPageDatabase.WorkThread>(Module1.dez, Module1.dex, new WizPageDatabase.WorkThread(), Module1.dey, Module1.dev, Module1.dew);
-        Slot<hn, FaxConfigProgress.WorkThread>(Module1.InitFaxWorkThreadRoot, Module1.SetFaxWorkThread, new FaxConfigProgress.WorkThread(), Module1.FreeFaxWorkThreadRoot, Module1.GetFaxWorkThread, Module1.ToFaxWorkThread);
-        Slot<hp, WizPageLicenseActivationKey.WorkThread>(Module1.InitActivationKeyWorkThreadRoot, Module1.SetActivationKeyWorkThread, new WizPageLicenseActivationKey.WorkThread(), Module1.FreeActivationKeyWorkThreadRoot, Module1.GetActivationKeyWorkThread, Module1.ToActivationKeyWorkThread);
-        Slot<hq, CIpPbxLicenses>(Module1.InitLicensesRoot, Module1.SetLicenses, new CIpPbxLicenses(), Module1.FreeLicensesRoot, Module1.GetLicenses);
-        Slot<hv, WizPageLicenseActivationRequest.WorkThread>(Module1.InitActivationRequestWorkThreadRoot, Module1.SetActivationRequestWorkThread, new WizPageLicenseActivationRequest.WorkThread(), Module1.FreeActivationRequestWorkThreadRoot, Module1.GetActivationRequestWorkThread, Module1.ToActivationRequestWorkThread);
-        Slot<ic, WizPageSqlProgress.WorkThread>(Module1.InitSqlProgressWorkThreadRoot, Module1.SetSqlProgressWorkThread, new WizPageSqlProgress.WorkThread(), Module1.FreeSqlProgressWorkThreadRoot, Module1.GetSqlProgressWorkThread, Module1.ToSqlProgressWorkThread);
-        Slot<ig, WizPageSqlReportDatabase.WorkThread>(Module1.InitSqlReportDatabaseWorkThreadRoot, Module1.SetSqlReportDatabaseWorkThread, new WizPageSqlReportDatabase.WorkThread(), Module1.FreeSqlReportDatabaseWorkThreadRoot, Module1.GetSqlReportDatabaseWorkThread, Module1.ToSqlReportDatabaseWorkThread);
+        Slot<TraceInfoRoot, STraceInfo>(Module1.InitTraceInfoRoot, Module1.SetTraceInfo, new STraceInfo(), Module1.FreeTraceInfoRoot, Module1.GetTraceInfo);
+        Slot<ConfigFaxRoot, ConfigFax>(Module1.InitConfigFaxRoot, Module1.SetConfigFax, new ConfigFax(), Module1.FreeConfigFaxRoot, Module1.ToConfigFax, Module1.GetConfigFax);
+        Slot<StringRoot, string>(Module1.InitStringRoot, Module1.SetString, "server", Module1.FreeStringRoot, Module1.GetString, Module1.ToManagedString);
+        Slot<DbConnectionRoot, SDBConnection>(Module1.InitDbConnectionRoot, Module1.SetDbConnection, new SDBConnection(), Module1.FreeDbConnectionRoot, Module1.GetDbConnection, Module1.ToDbConnection);
+        Slot<ServicesRoot, ServiceController[]>(Module1.InitServicesRoot, Module1.SetServices, new ServiceController[0], Module1.FreeServicesRoot, Module1.GetServices, Module1.ToServices);
+        Slot<UserFwdEntryRoot, UserFwdEntry>(Module1.InitUserFwdEntryRoot, Module1.SetUserFwdEntry, new UserFwdEntry(), Module1.FreeUserFwdEntryRoot, Module1.GetUserFwdEntry);
+        Slot<ThreadRoot, Thread>(Module1.InitThreadRoot, Module1.SetThread, new Thread(() => { }), Module1.FreeThreadRoot, Module1.GetThread, Module1.ToThread);
+        Slot<DatabaseWorkThreadRoot, WizPageDatabase.WorkThread>(Module1.InitDatabaseWorkThreadRoot, Module1.SetDatabaseWorkThread, new WizPageDatabase.WorkThread(), Module1.FreeDatabaseWorkThreadRoot, Module1.GetDatabaseWorkThread, Module1.ToDatabaseWorkThread);
+        Slot<FaxWorkThreadRoot, FaxConfigProgress.WorkThread>(Module1.InitFaxWorkThreadRoot, Module1.SetFaxWorkThread, new FaxConfigProgress.WorkThread(), Module1.FreeFaxWorkThreadRoot, Module1.GetFaxWorkThread, Module1.ToFaxWorkThread);
+        Slot<ActivationKeyWorkThreadRoot, WizPageLicenseActivationKey.WorkThread>(Module1.InitActivationKeyWorkThreadRoot, Module1.SetActivationKeyWorkThread, new WizPageLicenseActivationKey.WorkThread(), Module1.FreeActivationKeyWorkThreadRoot, Module1.GetActivationKeyWorkThread, Module1.ToActivationKeyWorkThread);
+        Slot<LicensesRoot, CIpPbxLicenses>(Module1.InitLicensesRoot, Module1.SetLicenses, new CIpPbxLicenses(), Module1.FreeLicensesRoot, Module1.GetLicenses);
+        Slot<ActivationRequestWorkThreadRoot, WizPageLicenseActivationRequest.WorkThread>(Module1.InitActivationRequestWorkThreadRoot, Module1.SetActivationRequestWorkThread, new WizPageLicenseActivationRequest.WorkThread(), Module1.FreeActivationRequestWorkThreadRoot, Module1.GetActivationRequestWorkThread, Module1.ToActivationRequestWorkThread);
+        Slot<SqlProgressWorkThreadRoot, WizPageSqlProgress.WorkThread>(Module1.InitSqlProgressWorkThreadRoot, Module1.SetSqlProgressWorkThread, new WizPageSqlProgress.WorkThread(), Module1.FreeSqlProgressWorkThreadRoot, Module1.GetSqlProgressWorkThread, Module1.ToSqlProgressWorkThread);
+        Slot<SqlReportDatabaseWorkThreadRoot, WizPageSqlReportDatabase.WorkThread>(Module1.InitSqlReportDatabaseWorkThreadRoot, Module1.SetSqlReportDatabaseWorkThread, new WizPageSqlReportDatabase.WorkThread(), Module1.FreeSqlReportDatabaseWorkThreadRoot, Module1.GetSqlReportDatabaseWorkThread, Module1.ToSqlReportDatabaseWorkThread);
     }
 
     [Fact]
     public void ATargetOfAnotherTypeMakesGetThrow()
     {
         // A server entry is a string slot.
-        var entry = (CWizPageVelvodexServer.es*)Module1.@new(8);
-        ec* slot = (ec*)Module1.InitServerEntry(entry);
-        Assert.Null(Module1.clc(slot));
-        Module1.coj(slot, "text");
-        Assert.Equal("text", Module1.clc(slot));
-        Assert.Throws<InvalidCastException>(() => Module1.clb((eb*)slot));
-        Assert.Throws<InvalidCastException>(() => Module1.GetFaxWorkThread((hn*)slot));
+        var entry = (CWizPageVelvodexServer.ServerEntry*)Module1.@new(8);
+        StringRoot* slot = (StringRoot*)Module1.InitServerEntry(entry);
+        Assert.Null(Module1.GetString(slot));
+        Module1.SetString(slot, "text");
+        Assert.Equal("text", Module1.GetString(slot));
+        Assert.Throws<InvalidCastException>(() => Module1.ToConfigFax((ConfigFaxRoot*)slot));
+        Assert.Throws<InvalidCastException>(() => Module1.GetFaxWorkThread((FaxWorkThreadRoot*)slot));
         Module1.DestroyServerEntry(entry);
         Assert.Equal(0L, *(long*)entry);
         Module1.delete(entry);
