@@ -86,7 +86,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dkk(ptr);
+				result = InitWizPageFaxSummary(ptr);
 				flag = true;
 			}
 		}
@@ -101,9 +101,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageFaxSummaryRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageFaxSummaryBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	/// <summary>
@@ -130,7 +130,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dky(ptr);
+				result = InitWizPageFinished(ptr);
 				flag = true;
 			}
 		}
@@ -144,9 +144,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageFinishedRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageFinishedBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe CObject* CreateWizPageIMSetup()
@@ -163,7 +163,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dlm(ptr);
+				result = InitWizPageIMSetup(ptr);
 				flag = true;
 			}
 		}
@@ -177,14 +177,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageIMSetupRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageIMSetupBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageIMSetupMessageMap(WizPages.CWizPageIMSetup* page)
 	{
-		return dlr();
+		return GetWizPageIMSetupMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageIntro()
@@ -201,7 +201,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dlz(ptr);
+				result = InitWizPageIntro(ptr);
 				flag = true;
 			}
 		}
@@ -215,9 +215,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageIntroRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageIntroBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe CObject* CreateWizPageLicenseActivationKey()
@@ -234,7 +234,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dmj(ptr);
+				result = InitWizPageLicenseActivationKey(ptr);
 				flag = true;
 			}
 		}
@@ -248,14 +248,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationKeyRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationKeyBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationKeyMessageMap(WizPages.CWizPageLicenseActivationKey* page)
 	{
-		return dmo();
+		return GetWizPageLicenseActivationKeyMessageMap();
 	}
 
 	/// <summary>
@@ -340,7 +340,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dnf(ptr);
+				result = InitWizPageLicenseActivationRequest(ptr);
 				flag = true;
 			}
 		}
@@ -354,14 +354,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationRequestRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseActivationRequestBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationRequestMessageMap(WizPages.CWizPageLicenseActivationRequest* page)
 	{
-		return dnk();
+		return GetWizPageLicenseActivationRequestMessageMap();
 	}
 
 	/// <summary>
@@ -423,7 +423,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = doa(ptr);
+				result = InitWizPageLicenseList(ptr);
 				flag = true;
 			}
 		}
@@ -437,14 +437,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseListRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseListBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseListMessageMap(CWizPageLicenseList* page)
 	{
-		return dof();
+		return GetWizPageLicenseListMessageMap();
 	}
 
 	/// <summary>
@@ -481,7 +481,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = doq(ptr);
+				result = InitWizPageLicenseSelect(ptr);
 				flag = true;
 			}
 		}
@@ -495,9 +495,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseSelectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseSelectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe CObject* CreateWizPageLicenseServer()
@@ -514,7 +514,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dpe(ptr);
+				result = InitWizPageLicenseServer(ptr);
 				flag = true;
 			}
 		}
@@ -528,14 +528,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseServerRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseServerBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseServerMessageMap(CWizPageLicenseServer* page)
 	{
-		return dpj();
+		return GetWizPageLicenseServerMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageLicenseTestServer()
@@ -552,7 +552,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dpx(ptr);
+				result = InitWizPageLicenseTestServer(ptr);
 				flag = true;
 			}
 		}
@@ -566,14 +566,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseTestServerRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseTestServerBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseTestServerMessageMap(WizPages.CWizPageLicenseTestServer* page)
 	{
-		return dqc();
+		return GetWizPageLicenseTestServerMessageMap();
 	}
 
 	/// <summary>
@@ -619,7 +619,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dqp(ptr);
+				result = InitWizPageLicenseUpdate(ptr);
 				flag = true;
 			}
 		}
@@ -633,14 +633,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageLicenseUpdateRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageLicenseUpdateBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageLicenseUpdateMessageMap(CWizPageLicenseUpdate* page)
 	{
-		return dqu();
+		return GetWizPageLicenseUpdateMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPagePhoneWhitelistUpdate()
@@ -657,7 +657,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = drc(ptr);
+				result = InitWizPagePhoneWhitelistUpdate(ptr);
 				flag = true;
 			}
 		}
@@ -671,9 +671,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPagePhoneWhitelistUpdateRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPagePhoneWhitelistUpdateBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe CObject* CreateWizPageRemoteConnectorHint()
@@ -690,7 +690,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = drn(ptr);
+				result = InitWizPageRemoteConnectorHint(ptr);
 				flag = true;
 			}
 		}
@@ -704,14 +704,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageRemoteConnectorHintRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageRemoteConnectorHintBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageRemoteConnectorHintMessageMap(CWizPageRemoteConnectorHint* page)
 	{
-		return drs();
+		return GetWizPageRemoteConnectorHintMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageServices()
@@ -728,7 +728,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = drz(ptr);
+				result = InitWizPageServices(ptr);
 				flag = true;
 			}
 		}
@@ -742,9 +742,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageServicesRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageServicesBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	/// <summary>
@@ -782,7 +782,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dsr(ptr);
+				result = InitWizPageSqlConnect(ptr);
 				flag = true;
 			}
 		}
@@ -796,14 +796,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlConnectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlConnectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlConnectMessageMap(CWizPageSqlConnect* page)
 	{
-		return dsw();
+		return GetWizPageSqlConnectMessageMap();
 	}
 
 	[SecurityCritical]
@@ -831,7 +831,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dtn(ptr);
+				result = InitWizPageSqlInstallMode(ptr);
 				flag = true;
 			}
 		}
@@ -845,14 +845,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlInstallModeRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlInstallModeBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlInstallModeMessageMap(CWizPageSqlInstallMode* page)
 	{
-		return dts();
+		return GetWizPageSqlInstallModeMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlProgress()
@@ -869,7 +869,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = duf(ptr);
+				result = InitWizPageSqlProgress(ptr);
 				flag = true;
 			}
 		}
@@ -883,14 +883,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlProgressRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlProgressBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlProgressMessageMap(CWizPageSqlProgress* page)
 	{
-		return duk();
+		return GetWizPageSqlProgressMessageMap();
 	}
 
 	/// <summary>
@@ -950,7 +950,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = duw(ptr);
+				result = InitWizPageSqlReportConnect(ptr);
 				flag = true;
 			}
 		}
@@ -964,14 +964,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlReportConnectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportConnectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportConnectMessageMap(CWizPageSqlReportConnect* page)
 	{
-		return dvb();
+		return GetWizPageSqlReportConnectMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlReportDatabase()
@@ -988,7 +988,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dvm(ptr);
+				result = InitWizPageSqlReportDatabase(ptr);
 				flag = true;
 			}
 		}
@@ -1002,14 +1002,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlReportDatabaseRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportDatabaseBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDatabaseMessageMap(CWizPageSqlReportDatabase* page)
 	{
-		return dvr();
+		return GetWizPageSqlReportDatabaseMessageMap();
 	}
 
 	/// <summary>
@@ -1070,7 +1070,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dwj(ptr);
+				result = InitWizPageSqlReportDbSelect(ptr);
 				flag = true;
 			}
 		}
@@ -1084,14 +1084,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlReportDbSelectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportDbSelectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDbSelectMessageMap(CWizPageSqlReportDbSelect* page)
 	{
-		return dwo();
+		return GetWizPageSqlReportDbSelectMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlReportUserSelect()
@@ -1108,7 +1108,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dwz(ptr);
+				result = InitWizPageSqlReportUserSelect(ptr);
 				flag = true;
 			}
 		}
@@ -1122,14 +1122,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlReportUserSelectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlReportUserSelectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlReportUserSelectMessageMap(CWizPageSqlReportUserSelect* page)
 	{
-		return dxe();
+		return GetWizPageSqlReportUserSelectMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlUserCreate()
@@ -1146,7 +1146,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dxn(ptr);
+				result = InitWizPageSqlUserCreate(ptr);
 				flag = true;
 			}
 		}
@@ -1160,14 +1160,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlUserCreateRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlUserCreateBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlUserCreateMessageMap(CWizPageSqlUserCreate* page)
 	{
-		return dxs();
+		return GetWizPageSqlUserCreateMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageSqlUserSelect()
@@ -1184,7 +1184,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dyb(ptr);
+				result = InitWizPageSqlUserSelect(ptr);
 				flag = true;
 			}
 		}
@@ -1198,14 +1198,14 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageSqlUserSelectRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageSqlUserSelectBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetWizPageSqlUserSelectMessageMap(CWizPageSqlUserSelect* page)
 	{
-		return dyg();
+		return GetWizPageSqlUserSelectMessageMap();
 	}
 
 	internal static unsafe void DestroyVersionInfo(CVersionInfo* info)
@@ -1271,7 +1271,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dyt(ptr);
+				result = InitWizPageVelvodexServer(ptr);
 				flag = true;
 			}
 		}
@@ -1285,9 +1285,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageVelvodexServerRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageVelvodexServerBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	/// <summary>
@@ -1310,7 +1310,7 @@ internal partial class Module1
 
 	internal static unsafe AFX_MSGMAP* GetWizPageVelvodexServerMessageMap(CWizPageVelvodexServer* page)
 	{
-		return dza();
+		return GetWizPageVelvodexServerMessageMap();
 	}
 
 	internal static unsafe CObject* CreateWizPageUCPortalAdminAccount()
@@ -1327,7 +1327,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = dzo(ptr);
+				result = InitWizPageUCPortalAdminAccount(ptr);
 				flag = true;
 			}
 		}
@@ -1341,9 +1341,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageUCPortalAdminAccountRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageUCPortalAdminAccountBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1366,7 +1366,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = eam(ptr);
+				result = InitWizPageWriteServer(ptr);
 				flag = true;
 			}
 		}
@@ -1380,9 +1380,9 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* GetWizPageWriteServerRuntimeClass()
+	internal static unsafe CRuntimeClass* GetWizPageWriteServerBaseClass()
 	{
-		return cpm();
+		return GetConfigWizPageRuntimeClass();
 	}
 
 	/// <summary>

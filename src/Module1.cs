@@ -97,9 +97,9 @@ internal partial class Module1
         eqn((CDialog*)_this);
     }
 
-    internal static unsafe AFX_MSGMAP* cko(CCancelDlg* _this)
+    internal static unsafe AFX_MSGMAP* GetCancelDlgMessageMap(CCancelDlg* _this)
     {
-        return ckp();
+        return GetCancelDlgMessageMap();
     }
 
     internal static unsafe int ckt(CDialog* _this, uint nIDTemplate, CWnd* pParentWnd)
@@ -390,14 +390,14 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe CRuntimeClass* cpl()
+    internal static unsafe CRuntimeClass* GetConfigWizPageBaseClass()
     {
-        return esg();
+        return GetPropertyPageRuntimeClass();
     }
 
     internal static unsafe CRuntimeClass* cqk()
     {
-        return esu();
+        return GetPropertySheetRuntimeClass();
     }
 
     internal static unsafe int cqy(CPropertySheet* _this)
@@ -418,19 +418,19 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe AFX_MSGMAP* crj(CDialogAddKey* _this)
+    internal static unsafe AFX_MSGMAP* GetDialogAddKeyMessageMap(CDialogAddKey* _this)
     {
-        return crk();
+        return GetDialogAddKeyMessageMap();
     }
 
     internal static unsafe CRuntimeClass* crw()
     {
-        return eto();
+        return GetDialogRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* csc(CDialogConfigureFaxFwd* _this)
+    internal static unsafe AFX_MSGMAP* GetDialogConfigureFaxFwdMessageMap(CDialogConfigureFaxFwd* _this)
     {
-        return csd();
+        return GetDialogConfigureFaxFwdMessageMap();
     }
 
     internal unsafe static long csl(CDialogConfigureFaxFwd* _this, ulong wParam, long lParam)
@@ -506,19 +506,19 @@ internal partial class Module1
         return (int*)result;
     }
 
-    internal static unsafe AFX_MSGMAP* ctn(CDialogDbError* _this)
+    internal static unsafe AFX_MSGMAP* GetDialogDbErrorMessageMap(CDialogDbError* _this)
     {
-        return cto();
+        return GetDialogDbErrorMessageMap();
     }
 
-    internal static unsafe AFX_MSGMAP* ctx(CDialogDbWarning* _this)
+    internal static unsafe AFX_MSGMAP* GetDialogDbWarningMessageMap(CDialogDbWarning* _this)
     {
-        return cty();
+        return GetDialogDbWarningMessageMap();
     }
 
-    internal static unsafe AFX_MSGMAP* cuj(CDialogUserPassword* _this)
+    internal static unsafe AFX_MSGMAP* GetDialogUserPasswordMessageMap(CDialogUserPassword* _this)
     {
-        return cuk();
+        return GetDialogUserPasswordMessageMap();
     }
 
     internal unsafe static void cuq(std._Ref_count_base* _this)
@@ -605,9 +605,9 @@ internal partial class Module1
         eqn((CDialog*)_this);
     }
 
-    internal static unsafe AFX_MSGMAP* cyp(CInfoDlg* _this)
+    internal static unsafe AFX_MSGMAP* GetInfoDlgMessageMap(CInfoDlg* _this)
     {
-        return cyq();
+        return GetInfoDlgMessageMap();
     }
 
     internal unsafe static void cyz(utils.Shell* _this)
@@ -722,9 +722,9 @@ internal partial class Module1
         return ery((CDialog*)_this);
     }
 
-    internal static unsafe AFX_MSGMAP* day(CUserBrowser* _this)
+    internal static unsafe AFX_MSGMAP* GetUserBrowserMessageMap(CUserBrowser* _this)
     {
-        return daz();
+        return GetUserBrowserMessageMap();
     }
 
     internal static unsafe void* dbj(char* fileName)
@@ -741,7 +741,7 @@ internal partial class Module1
         return 1 == DeleteFileW(fileName);
     }
 
-    internal static unsafe CObject* dbm()
+    internal static unsafe CObject* CreateWizPageAccount()
     {
         // The same two-phase pattern applies in every page factory here: the raw block is freed
         // through the unwind helper only if the constructor throws, and a null allocation returns
@@ -753,7 +753,7 @@ internal partial class Module1
         {
             if (cWizPageAccount != null)
             {
-                result = dbp(cWizPageAccount);
+                result = InitWizPageAccount(cWizPageAccount);
                 flag = true;
             }
             else
@@ -772,17 +772,17 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dbn()
+    internal static unsafe CRuntimeClass* GetWizPageAccountBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dbt(CWizPageAccount* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageAccountMessageMap(CWizPageAccount* _this)
     {
-        return dbu();
+        return GetWizPageAccountMessageMap();
     }
 
-    internal static unsafe CObject* dco()
+    internal static unsafe CObject* CreateWizPageAdExtension()
     {
         CWizPageAdExtension* cWizPageAdExtension = (CWizPageAdExtension*)@new(664uL);
         bool flag = false;
@@ -791,7 +791,7 @@ internal partial class Module1
         {
             if (cWizPageAdExtension != null)
             {
-                result = dcr(cWizPageAdExtension);
+                result = InitWizPageAdExtension(cWizPageAdExtension);
                 flag = true;
             }
             else
@@ -810,17 +810,17 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dcp()
+    internal static unsafe CRuntimeClass* GetWizPageAdExtensionBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dcv(CWizPageAdExtension* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageAdExtensionMessageMap(CWizPageAdExtension* _this)
     {
-        return dcw();
+        return GetWizPageAdExtensionMessageMap();
     }
 
-    internal static unsafe CObject* dde()
+    internal static unsafe CObject* CreateWizPageConferenceMgr()
     {
         CWizPageConferenceMgr* cWizPageConferenceMgr = (CWizPageConferenceMgr*)@new(448uL);
         bool flag = false;
@@ -829,7 +829,7 @@ internal partial class Module1
         {
             if (cWizPageConferenceMgr != null)
             {
-                result = ddh(cWizPageConferenceMgr);
+                result = InitWizPageConferenceMgr(cWizPageConferenceMgr);
                 flag = true;
             }
             else
@@ -848,17 +848,17 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* ddf()
+    internal static unsafe CRuntimeClass* GetWizPageConferenceMgrBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* ddl(CWizPageConferenceMgr* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageConferenceMgrMessageMap(CWizPageConferenceMgr* _this)
     {
-        return ddm();
+        return GetWizPageConferenceMgrMessageMap();
     }
 
-    internal static unsafe CObject* ddu()
+    internal static unsafe CObject* CreateWizPageDatabase()
     {
         CWizPageDatabase* cWizPageDatabase = (CWizPageDatabase*)@new(3040uL);
         bool flag = false;
@@ -867,7 +867,7 @@ internal partial class Module1
         {
             if (cWizPageDatabase != null)
             {
-                result = ddx(cWizPageDatabase);
+                result = InitWizPageDatabase(cWizPageDatabase);
                 flag = true;
             }
             else
@@ -886,14 +886,14 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* ddv()
+    internal static unsafe CRuntimeClass* GetWizPageDatabaseBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* deb(CWizPageDatabase* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageDatabaseMessageMap(CWizPageDatabase* _this)
     {
-        return dec();
+        return GetWizPageDatabaseMessageMap();
     }
 
     [System.Security.SecuritySafeCritical]
@@ -994,7 +994,7 @@ internal partial class Module1
         return (string)gCHandle.Target;
     }
 
-    internal static unsafe CObject* dff()
+    internal static unsafe CObject* CreateWizPageError()
     {
         CWizPageError* cWizPageError = (CWizPageError*)@new(440uL);
         bool flag = false;
@@ -1003,7 +1003,7 @@ internal partial class Module1
         {
             if (cWizPageError != null)
             {
-                result = dfi(cWizPageError);
+                result = InitWizPageError(cWizPageError);
                 flag = true;
             }
             else
@@ -1022,12 +1022,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dfg()
+    internal static unsafe CRuntimeClass* GetWizPageErrorBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* dfr()
+    internal static unsafe CObject* CreateWizPageExternal()
     {
         CWizPageExternal* cWizPageExternal = (CWizPageExternal*)@new(704uL);
         bool flag = false;
@@ -1036,7 +1036,7 @@ internal partial class Module1
         {
             if (cWizPageExternal != null)
             {
-                result = dfu(cWizPageExternal);
+                result = InitWizPageExternal(cWizPageExternal);
                 flag = true;
             }
             else
@@ -1055,12 +1055,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dfs()
+    internal static unsafe CRuntimeClass* GetWizPageExternalBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* dgd()
+    internal static unsafe CObject* CreateWizPageFaxChannel()
     {
         CWizPageFaxChannel* cWizPageFaxChannel = (CWizPageFaxChannel*)@new(440uL);
         bool flag = false;
@@ -1069,7 +1069,7 @@ internal partial class Module1
         {
             if (cWizPageFaxChannel != null)
             {
-                result = dgg(cWizPageFaxChannel);
+                result = InitWizPageFaxChannel(cWizPageFaxChannel);
                 flag = true;
             }
             else
@@ -1088,12 +1088,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dge()
+    internal static unsafe CRuntimeClass* GetWizPageFaxChannelBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* dgp()
+    internal static unsafe CObject* CreateWizPageFaxFwdUpgrade0()
     {
         CWizPageFaxFwdUpgrade0* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade0*)@new(440uL);
         bool flag = false;
@@ -1102,7 +1102,7 @@ internal partial class Module1
         {
             if (cWizPageFaxFwdUpgrade != null)
             {
-                result = dgs(cWizPageFaxFwdUpgrade);
+                result = InitWizPageFaxFwdUpgrade0(cWizPageFaxFwdUpgrade);
                 flag = true;
             }
             else
@@ -1121,12 +1121,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dgq()
+    internal static unsafe CRuntimeClass* GetWizPageFaxFwdUpgrade0BaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* dhr()
+    internal static unsafe CObject* CreateWizPageFaxFwdUpgrade1()
     {
         CWizPageFaxFwdUpgrade1* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade1*)@new(2168uL);
         bool flag = false;
@@ -1135,7 +1135,7 @@ internal partial class Module1
         {
             if (cWizPageFaxFwdUpgrade != null)
             {
-                result = dhu(cWizPageFaxFwdUpgrade);
+                result = InitWizPageFaxFwdUpgrade1(cWizPageFaxFwdUpgrade);
                 flag = true;
             }
             else
@@ -1154,12 +1154,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dhs()
+    internal static unsafe CRuntimeClass* GetWizPageFaxFwdUpgrade1BaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* dih()
+    internal static unsafe CObject* CreateWizPageFaxFwdUpgrade2()
     {
         CWizPageFaxFwdUpgrade2* cWizPageFaxFwdUpgrade = (CWizPageFaxFwdUpgrade2*)@new(1152uL);
         bool flag = false;
@@ -1168,7 +1168,7 @@ internal partial class Module1
         {
             if (cWizPageFaxFwdUpgrade != null)
             {
-                result = dik(cWizPageFaxFwdUpgrade);
+                result = InitWizPageFaxFwdUpgrade2(cWizPageFaxFwdUpgrade);
                 flag = true;
             }
             else
@@ -1187,17 +1187,17 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* dii()
+    internal static unsafe CRuntimeClass* GetWizPageFaxFwdUpgrade2BaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* dio(CWizPageFaxFwdUpgrade2* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageFaxFwdUpgrade2MessageMap(CWizPageFaxFwdUpgrade2* _this)
     {
-        return dip();
+        return GetWizPageFaxFwdUpgrade2MessageMap();
     }
 
-    internal static unsafe CObject* dja()
+    internal static unsafe CObject* CreateWizPageFaxJobsUpgrade()
     {
         CWizPageFaxJobsUpgrade* cWizPageFaxJobsUpgrade = (CWizPageFaxJobsUpgrade*)@new(2168uL);
         bool flag = false;
@@ -1206,7 +1206,7 @@ internal partial class Module1
         {
             if (cWizPageFaxJobsUpgrade != null)
             {
-                result = djd(cWizPageFaxJobsUpgrade);
+                result = InitWizPageFaxJobsUpgrade(cWizPageFaxJobsUpgrade);
                 flag = true;
             }
             else
@@ -1225,12 +1225,12 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* djb()
+    internal static unsafe CRuntimeClass* GetWizPageFaxJobsUpgradeBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe CObject* djq()
+    internal static unsafe CObject* CreateWizPageFaxProgress()
     {
         CWizPageFaxProgress* cWizPageFaxProgress = (CWizPageFaxProgress*)@new(936uL);
         bool flag = false;
@@ -1239,7 +1239,7 @@ internal partial class Module1
         {
             if (cWizPageFaxProgress != null)
             {
-                result = djt(cWizPageFaxProgress);
+                result = InitWizPageFaxProgress(cWizPageFaxProgress);
                 flag = true;
             }
             else
@@ -1258,13 +1258,13 @@ internal partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* djr()
+    internal static unsafe CRuntimeClass* GetWizPageFaxProgressBaseClass()
     {
-        return cpm();
+        return GetConfigWizPageRuntimeClass();
     }
 
-    internal static unsafe AFX_MSGMAP* djx(CWizPageFaxProgress* _this)
+    internal static unsafe AFX_MSGMAP* GetWizPageFaxProgressMessageMap(CWizPageFaxProgress* _this)
     {
-        return djy();
+        return GetWizPageFaxProgressMessageMap();
     }
 }

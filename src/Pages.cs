@@ -201,241 +201,240 @@ namespace WizPages
 internal partial class Module1
 {
     // The pages' members are not in the code: each constructor leaves its page in its initial, zeroed state.
-    internal static unsafe CWizPageAccount* dbp(CWizPageAccount* _this)
+    internal static unsafe CWizPageAccount* InitWizPageAccount(CWizPageAccount* _this)
     {
         *_this = default(CWizPageAccount);
         return _this;
     }
 
-    internal static unsafe CWizPageAdExtension* dcr(CWizPageAdExtension* _this)
+    internal static unsafe CWizPageAdExtension* InitWizPageAdExtension(CWizPageAdExtension* _this)
     {
         *_this = default(CWizPageAdExtension);
         return _this;
     }
 
-    internal static unsafe CWizPageConferenceMgr* ddh(CWizPageConferenceMgr* _this)
+    internal static unsafe CWizPageConferenceMgr* InitWizPageConferenceMgr(CWizPageConferenceMgr* _this)
     {
         *_this = default(CWizPageConferenceMgr);
         return _this;
     }
 
-    internal static unsafe CWizPageDatabase* ddx(CWizPageDatabase* _this)
+    internal static unsafe CWizPageDatabase* InitWizPageDatabase(CWizPageDatabase* _this)
     {
         *_this = default(CWizPageDatabase);
         return _this;
     }
 
-    internal static unsafe CWizPageError* dfi(CWizPageError* _this)
+    internal static unsafe CWizPageError* InitWizPageError(CWizPageError* _this)
     {
         *_this = default(CWizPageError);
         return _this;
     }
 
-    internal static unsafe CWizPageExternal* dfu(CWizPageExternal* _this)
+    internal static unsafe CWizPageExternal* InitWizPageExternal(CWizPageExternal* _this)
     {
         *_this = default(CWizPageExternal);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxChannel* dgg(CWizPageFaxChannel* _this)
+    internal static unsafe CWizPageFaxChannel* InitWizPageFaxChannel(CWizPageFaxChannel* _this)
     {
         *_this = default(CWizPageFaxChannel);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxFwdUpgrade0* dgs(CWizPageFaxFwdUpgrade0* _this)
+    internal static unsafe CWizPageFaxFwdUpgrade0* InitWizPageFaxFwdUpgrade0(CWizPageFaxFwdUpgrade0* _this)
     {
         *_this = default(CWizPageFaxFwdUpgrade0);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxFwdUpgrade1* dhu(CWizPageFaxFwdUpgrade1* _this)
+    internal static unsafe CWizPageFaxFwdUpgrade1* InitWizPageFaxFwdUpgrade1(CWizPageFaxFwdUpgrade1* _this)
     {
         *_this = default(CWizPageFaxFwdUpgrade1);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxFwdUpgrade2* dik(CWizPageFaxFwdUpgrade2* _this)
+    internal static unsafe CWizPageFaxFwdUpgrade2* InitWizPageFaxFwdUpgrade2(CWizPageFaxFwdUpgrade2* _this)
     {
         *_this = default(CWizPageFaxFwdUpgrade2);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxJobsUpgrade* djd(CWizPageFaxJobsUpgrade* _this)
+    internal static unsafe CWizPageFaxJobsUpgrade* InitWizPageFaxJobsUpgrade(CWizPageFaxJobsUpgrade* _this)
     {
         *_this = default(CWizPageFaxJobsUpgrade);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxProgress* djt(CWizPageFaxProgress* _this)
+    internal static unsafe CWizPageFaxProgress* InitWizPageFaxProgress(CWizPageFaxProgress* _this)
     {
         *_this = default(CWizPageFaxProgress);
         return _this;
     }
 
-    internal static unsafe CWizPageFaxSummary* dkk(CWizPageFaxSummary* _this)
+    internal static unsafe CWizPageFaxSummary* InitWizPageFaxSummary(CWizPageFaxSummary* _this)
     {
         *_this = default(CWizPageFaxSummary);
         return _this;
     }
 
-    internal static unsafe CWizPageFinished* dky(CWizPageFinished* _this)
+    internal static unsafe CWizPageFinished* InitWizPageFinished(CWizPageFinished* _this)
     {
         *_this = default(CWizPageFinished);
         return _this;
     }
 
-    internal static unsafe WizPages.CWizPageIMSetup* dlm(WizPages.CWizPageIMSetup* _this)
+    internal static unsafe WizPages.CWizPageIMSetup* InitWizPageIMSetup(WizPages.CWizPageIMSetup* _this)
     {
         *_this = default(WizPages.CWizPageIMSetup);
         return _this;
     }
 
-    internal static unsafe CWizPageIntro* dlz(CWizPageIntro* _this)
+    internal static unsafe CWizPageIntro* InitWizPageIntro(CWizPageIntro* _this)
     {
         *_this = default(CWizPageIntro);
         return _this;
     }
 
-    internal static unsafe WizPages.CWizPageLicenseActivationKey* dmj(WizPages.CWizPageLicenseActivationKey* _this)
+    internal static unsafe WizPages.CWizPageLicenseActivationKey* InitWizPageLicenseActivationKey(WizPages.CWizPageLicenseActivationKey* _this)
     {
         *_this = default(WizPages.CWizPageLicenseActivationKey);
         return _this;
     }
 
-    internal static unsafe WizPages.CWizPageLicenseActivationRequest* dnf(WizPages.CWizPageLicenseActivationRequest* _this)
+    internal static unsafe WizPages.CWizPageLicenseActivationRequest* InitWizPageLicenseActivationRequest(WizPages.CWizPageLicenseActivationRequest* _this)
     {
         *_this = default(WizPages.CWizPageLicenseActivationRequest);
         return _this;
     }
 
-    internal static unsafe CWizPageLicenseList* doa(CWizPageLicenseList* _this)
+    internal static unsafe CWizPageLicenseList* InitWizPageLicenseList(CWizPageLicenseList* _this)
     {
         *_this = default(CWizPageLicenseList);
         return _this;
     }
 
-    internal static unsafe CWizPageLicenseSelect* doq(CWizPageLicenseSelect* _this)
+    internal static unsafe CWizPageLicenseSelect* InitWizPageLicenseSelect(CWizPageLicenseSelect* _this)
     {
         *_this = default(CWizPageLicenseSelect);
         return _this;
     }
 
-    internal static unsafe CWizPageLicenseServer* dpe(CWizPageLicenseServer* _this)
+    internal static unsafe CWizPageLicenseServer* InitWizPageLicenseServer(CWizPageLicenseServer* _this)
     {
         *_this = default(CWizPageLicenseServer);
         return _this;
     }
 
-    internal static unsafe WizPages.CWizPageLicenseTestServer* dpx(WizPages.CWizPageLicenseTestServer* _this)
+    internal static unsafe WizPages.CWizPageLicenseTestServer* InitWizPageLicenseTestServer(WizPages.CWizPageLicenseTestServer* _this)
     {
         *_this = default(WizPages.CWizPageLicenseTestServer);
         return _this;
     }
 
-    internal static unsafe CWizPageLicenseUpdate* dqp(CWizPageLicenseUpdate* _this)
+    internal static unsafe CWizPageLicenseUpdate* InitWizPageLicenseUpdate(CWizPageLicenseUpdate* _this)
     {
         *_this = default(CWizPageLicenseUpdate);
         return _this;
     }
 
-    internal static unsafe CWizPagePhoneWhitelistUpdate* drc(CWizPagePhoneWhitelistUpdate* _this)
+    internal static unsafe CWizPagePhoneWhitelistUpdate* InitWizPagePhoneWhitelistUpdate(CWizPagePhoneWhitelistUpdate* _this)
     {
         *_this = default(CWizPagePhoneWhitelistUpdate);
         return _this;
     }
 
-    internal static unsafe CWizPageRemoteConnectorHint* drn(CWizPageRemoteConnectorHint* _this)
+    internal static unsafe CWizPageRemoteConnectorHint* InitWizPageRemoteConnectorHint(CWizPageRemoteConnectorHint* _this)
     {
         *_this = default(CWizPageRemoteConnectorHint);
         return _this;
     }
 
-    internal static unsafe CWizPageServices* drz(CWizPageServices* _this)
+    internal static unsafe CWizPageServices* InitWizPageServices(CWizPageServices* _this)
     {
         *_this = default(CWizPageServices);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlConnect* dsr(CWizPageSqlConnect* _this)
+    internal static unsafe CWizPageSqlConnect* InitWizPageSqlConnect(CWizPageSqlConnect* _this)
     {
         *_this = default(CWizPageSqlConnect);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlInstallMode* dtn(CWizPageSqlInstallMode* _this)
+    internal static unsafe CWizPageSqlInstallMode* InitWizPageSqlInstallMode(CWizPageSqlInstallMode* _this)
     {
         *_this = default(CWizPageSqlInstallMode);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlProgress* duf(CWizPageSqlProgress* _this)
+    internal static unsafe CWizPageSqlProgress* InitWizPageSqlProgress(CWizPageSqlProgress* _this)
     {
         *_this = default(CWizPageSqlProgress);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlReportConnect* duw(CWizPageSqlReportConnect* _this)
+    internal static unsafe CWizPageSqlReportConnect* InitWizPageSqlReportConnect(CWizPageSqlReportConnect* _this)
     {
         *_this = default(CWizPageSqlReportConnect);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlReportDatabase* dvm(CWizPageSqlReportDatabase* _this)
+    internal static unsafe CWizPageSqlReportDatabase* InitWizPageSqlReportDatabase(CWizPageSqlReportDatabase* _this)
     {
         *_this = default(CWizPageSqlReportDatabase);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlReportDbSelect* dwj(CWizPageSqlReportDbSelect* _this)
+    internal static unsafe CWizPageSqlReportDbSelect* InitWizPageSqlReportDbSelect(CWizPageSqlReportDbSelect* _this)
     {
         *_this = default(CWizPageSqlReportDbSelect);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlReportUserSelect* dwz(CWizPageSqlReportUserSelect* _this)
+    internal static unsafe CWizPageSqlReportUserSelect* InitWizPageSqlReportUserSelect(CWizPageSqlReportUserSelect* _this)
     {
         *_this = default(CWizPageSqlReportUserSelect);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlUserCreate* dxn(CWizPageSqlUserCreate* _this)
+    internal static unsafe CWizPageSqlUserCreate* InitWizPageSqlUserCreate(CWizPageSqlUserCreate* _this)
     {
         *_this = default(CWizPageSqlUserCreate);
         return _this;
     }
 
-    internal static unsafe CWizPageSqlUserSelect* dyb(CWizPageSqlUserSelect* _this)
+    internal static unsafe CWizPageSqlUserSelect* InitWizPageSqlUserSelect(CWizPageSqlUserSelect* _this)
     {
         *_this = default(CWizPageSqlUserSelect);
         return _this;
     }
 
-    internal static unsafe CWizPageVelvodexServer* dyt(CWizPageVelvodexServer* _this)
+    internal static unsafe CWizPageVelvodexServer* InitWizPageVelvodexServer(CWizPageVelvodexServer* _this)
     {
         *_this = default(CWizPageVelvodexServer);
         return _this;
     }
 
-    internal static unsafe WizPages.CWizPageUCPortalAdminAccount* dzo(WizPages.CWizPageUCPortalAdminAccount* _this)
+    internal static unsafe WizPages.CWizPageUCPortalAdminAccount* InitWizPageUCPortalAdminAccount(WizPages.CWizPageUCPortalAdminAccount* _this)
     {
         *_this = default(WizPages.CWizPageUCPortalAdminAccount);
         return _this;
     }
 
-    internal static unsafe CWizPageWriteServer* eam(CWizPageWriteServer* _this)
+    internal static unsafe CWizPageWriteServer* InitWizPageWriteServer(CWizPageWriteServer* _this)
     {
         *_this = default(CWizPageWriteServer);
         return _this;
     }
 
-    private static readonly unsafe CRuntimeClass* _cpm = NewRuntimeClass(&cpl);
+    private static readonly unsafe CRuntimeClass* _configWizPageClass = NewRuntimeClass(&GetConfigWizPageBaseClass);
     private static readonly unsafe AFX_MSGMAP* _configWizPageMap = NewMessageMap(&GetPropertyPageMessageMap);
 
-    // CConfigWizPage's runtime class
-    internal static unsafe CRuntimeClass* cpm()
+    internal static unsafe CRuntimeClass* GetConfigWizPageRuntimeClass()
     {
-        return _cpm;
+        return _configWizPageClass;
     }
 
     internal static unsafe AFX_MSGMAP* GetConfigWizPageMessageMap()
@@ -444,228 +443,196 @@ internal partial class Module1
     }
 
     // The message maps hold no entries: which handler answers which message is not in the code.
-    private static readonly unsafe AFX_MSGMAP* _ckp = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _crk = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _csd = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _cto = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _cty = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _cuk = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _cyq = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _daz = NewMessageMap(&GetDialogMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dbu = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dcw = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _ddm = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dec = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dip = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _djy = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dlr = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dmo = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dnk = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dof = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dpj = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dqc = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dqu = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _drs = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dsw = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dts = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _duk = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dvb = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dvr = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dwo = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dxe = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dxs = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dyg = NewMessageMap(&GetConfigWizPageMessageMap);
-    private static readonly unsafe AFX_MSGMAP* _dza = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _cancelDlgMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _dialogAddKeyMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _dialogConfigureFaxFwdMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _dialogDbErrorMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _dialogDbWarningMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _dialogUserPasswordMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _infoDlgMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _userBrowserMap = NewMessageMap(&GetDialogMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageAccountMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageAdExtensionMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageConferenceMgrMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageDatabaseMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageFaxFwdUpgrade2Map = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageFaxProgressMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageIMSetupMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseActivationKeyMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseActivationRequestMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseListMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseServerMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseTestServerMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageLicenseUpdateMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageRemoteConnectorHintMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlConnectMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlInstallModeMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlProgressMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlReportConnectMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlReportDatabaseMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlReportDbSelectMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlReportUserSelectMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlUserCreateMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageSqlUserSelectMap = NewMessageMap(&GetConfigWizPageMessageMap);
+    private static readonly unsafe AFX_MSGMAP* _wizPageVelvodexServerMap = NewMessageMap(&GetConfigWizPageMessageMap);
 
-    // CCancelDlg
-    internal static unsafe AFX_MSGMAP* ckp()
+    internal static unsafe AFX_MSGMAP* GetCancelDlgMessageMap()
     {
-        return _ckp;
+        return _cancelDlgMap;
     }
 
-    // CDialogAddKey
-    internal static unsafe AFX_MSGMAP* crk()
+    internal static unsafe AFX_MSGMAP* GetDialogAddKeyMessageMap()
     {
-        return _crk;
+        return _dialogAddKeyMap;
     }
 
-    // CDialogConfigureFaxFwd
-    internal static unsafe AFX_MSGMAP* csd()
+    internal static unsafe AFX_MSGMAP* GetDialogConfigureFaxFwdMessageMap()
     {
-        return _csd;
+        return _dialogConfigureFaxFwdMap;
     }
 
-    // CDialogDbError
-    internal static unsafe AFX_MSGMAP* cto()
+    internal static unsafe AFX_MSGMAP* GetDialogDbErrorMessageMap()
     {
-        return _cto;
+        return _dialogDbErrorMap;
     }
 
-    // CDialogDbWarning
-    internal static unsafe AFX_MSGMAP* cty()
+    internal static unsafe AFX_MSGMAP* GetDialogDbWarningMessageMap()
     {
-        return _cty;
+        return _dialogDbWarningMap;
     }
 
-    // CDialogUserPassword
-    internal static unsafe AFX_MSGMAP* cuk()
+    internal static unsafe AFX_MSGMAP* GetDialogUserPasswordMessageMap()
     {
-        return _cuk;
+        return _dialogUserPasswordMap;
     }
 
-    // CInfoDlg
-    internal static unsafe AFX_MSGMAP* cyq()
+    internal static unsafe AFX_MSGMAP* GetInfoDlgMessageMap()
     {
-        return _cyq;
+        return _infoDlgMap;
     }
 
-    // CUserBrowser
-    internal static unsafe AFX_MSGMAP* daz()
+    internal static unsafe AFX_MSGMAP* GetUserBrowserMessageMap()
     {
-        return _daz;
+        return _userBrowserMap;
     }
 
-    // CWizPageAccount
-    internal static unsafe AFX_MSGMAP* dbu()
+    internal static unsafe AFX_MSGMAP* GetWizPageAccountMessageMap()
     {
-        return _dbu;
+        return _wizPageAccountMap;
     }
 
-    // CWizPageAdExtension
-    internal static unsafe AFX_MSGMAP* dcw()
+    internal static unsafe AFX_MSGMAP* GetWizPageAdExtensionMessageMap()
     {
-        return _dcw;
+        return _wizPageAdExtensionMap;
     }
 
-    // CWizPageConferenceMgr
-    internal static unsafe AFX_MSGMAP* ddm()
+    internal static unsafe AFX_MSGMAP* GetWizPageConferenceMgrMessageMap()
     {
-        return _ddm;
+        return _wizPageConferenceMgrMap;
     }
 
-    // CWizPageDatabase
-    internal static unsafe AFX_MSGMAP* dec()
+    internal static unsafe AFX_MSGMAP* GetWizPageDatabaseMessageMap()
     {
-        return _dec;
+        return _wizPageDatabaseMap;
     }
 
-    // CWizPageFaxFwdUpgrade2
-    internal static unsafe AFX_MSGMAP* dip()
+    internal static unsafe AFX_MSGMAP* GetWizPageFaxFwdUpgrade2MessageMap()
     {
-        return _dip;
+        return _wizPageFaxFwdUpgrade2Map;
     }
 
-    // CWizPageFaxProgress
-    internal static unsafe AFX_MSGMAP* djy()
+    internal static unsafe AFX_MSGMAP* GetWizPageFaxProgressMessageMap()
     {
-        return _djy;
+        return _wizPageFaxProgressMap;
     }
 
-    // CWizPageIMSetup
-    internal static unsafe AFX_MSGMAP* dlr()
+    internal static unsafe AFX_MSGMAP* GetWizPageIMSetupMessageMap()
     {
-        return _dlr;
+        return _wizPageIMSetupMap;
     }
 
-    // CWizPageLicenseActivationKey
-    internal static unsafe AFX_MSGMAP* dmo()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationKeyMessageMap()
     {
-        return _dmo;
+        return _wizPageLicenseActivationKeyMap;
     }
 
-    // CWizPageLicenseActivationRequest
-    internal static unsafe AFX_MSGMAP* dnk()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseActivationRequestMessageMap()
     {
-        return _dnk;
+        return _wizPageLicenseActivationRequestMap;
     }
 
-    // CWizPageLicenseList
-    internal static unsafe AFX_MSGMAP* dof()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseListMessageMap()
     {
-        return _dof;
+        return _wizPageLicenseListMap;
     }
 
-    // CWizPageLicenseServer
-    internal static unsafe AFX_MSGMAP* dpj()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseServerMessageMap()
     {
-        return _dpj;
+        return _wizPageLicenseServerMap;
     }
 
-    // CWizPageLicenseTestServer
-    internal static unsafe AFX_MSGMAP* dqc()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseTestServerMessageMap()
     {
-        return _dqc;
+        return _wizPageLicenseTestServerMap;
     }
 
-    // CWizPageLicenseUpdate
-    internal static unsafe AFX_MSGMAP* dqu()
+    internal static unsafe AFX_MSGMAP* GetWizPageLicenseUpdateMessageMap()
     {
-        return _dqu;
+        return _wizPageLicenseUpdateMap;
     }
 
-    // CWizPageRemoteConnectorHint
-    internal static unsafe AFX_MSGMAP* drs()
+    internal static unsafe AFX_MSGMAP* GetWizPageRemoteConnectorHintMessageMap()
     {
-        return _drs;
+        return _wizPageRemoteConnectorHintMap;
     }
 
-    // CWizPageSqlConnect
-    internal static unsafe AFX_MSGMAP* dsw()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlConnectMessageMap()
     {
-        return _dsw;
+        return _wizPageSqlConnectMap;
     }
 
-    // CWizPageSqlInstallMode
-    internal static unsafe AFX_MSGMAP* dts()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlInstallModeMessageMap()
     {
-        return _dts;
+        return _wizPageSqlInstallModeMap;
     }
 
-    // CWizPageSqlProgress
-    internal static unsafe AFX_MSGMAP* duk()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlProgressMessageMap()
     {
-        return _duk;
+        return _wizPageSqlProgressMap;
     }
 
-    // CWizPageSqlReportConnect
-    internal static unsafe AFX_MSGMAP* dvb()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlReportConnectMessageMap()
     {
-        return _dvb;
+        return _wizPageSqlReportConnectMap;
     }
 
-    // CWizPageSqlReportDatabase
-    internal static unsafe AFX_MSGMAP* dvr()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDatabaseMessageMap()
     {
-        return _dvr;
+        return _wizPageSqlReportDatabaseMap;
     }
 
-    // CWizPageSqlReportDbSelect
-    internal static unsafe AFX_MSGMAP* dwo()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlReportDbSelectMessageMap()
     {
-        return _dwo;
+        return _wizPageSqlReportDbSelectMap;
     }
 
-    // CWizPageSqlReportUserSelect
-    internal static unsafe AFX_MSGMAP* dxe()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlReportUserSelectMessageMap()
     {
-        return _dxe;
+        return _wizPageSqlReportUserSelectMap;
     }
 
-    // CWizPageSqlUserCreate
-    internal static unsafe AFX_MSGMAP* dxs()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlUserCreateMessageMap()
     {
-        return _dxs;
+        return _wizPageSqlUserCreateMap;
     }
 
-    // CWizPageSqlUserSelect
-    internal static unsafe AFX_MSGMAP* dyg()
+    internal static unsafe AFX_MSGMAP* GetWizPageSqlUserSelectMessageMap()
     {
-        return _dyg;
+        return _wizPageSqlUserSelectMap;
     }
 
-    // CWizPageVelvodexServer
-    internal static unsafe AFX_MSGMAP* dza()
+    internal static unsafe AFX_MSGMAP* GetWizPageVelvodexServerMessageMap()
     {
-        return _dza;
+        return _wizPageVelvodexServerMap;
     }
 }

@@ -70,9 +70,9 @@ internal unsafe struct AFX_MSGMAP
 
 internal partial class Module1
 {
-    private static readonly unsafe CRuntimeClass* _esg = NewRuntimeClass(&eto);
-    private static readonly unsafe CRuntimeClass* _esu = NewRuntimeClass(null);
-    private static readonly unsafe CRuntimeClass* _eto = NewRuntimeClass(null);
+    private static readonly unsafe CRuntimeClass* _propertyPageClass = NewRuntimeClass(&GetDialogRuntimeClass);
+    private static readonly unsafe CRuntimeClass* _propertySheetClass = NewRuntimeClass(null);
+    private static readonly unsafe CRuntimeClass* _dialogClass = NewRuntimeClass(null);
     private static readonly unsafe AFX_MSGMAP* _propertyPageMap = NewMessageMap(null);
     private static readonly unsafe AFX_MSGMAP* _dialogMap = NewMessageMap(null);
 
@@ -90,22 +90,19 @@ internal partial class Module1
         return map;
     }
 
-    // CPropertyPage's runtime class
-    internal static unsafe CRuntimeClass* esg()
+    internal static unsafe CRuntimeClass* GetPropertyPageRuntimeClass()
     {
-        return _esg;
+        return _propertyPageClass;
     }
 
-    // CPropertySheet's runtime class
-    internal static unsafe CRuntimeClass* esu()
+    internal static unsafe CRuntimeClass* GetPropertySheetRuntimeClass()
     {
-        return _esu;
+        return _propertySheetClass;
     }
 
-    // CDialog's runtime class
-    internal static unsafe CRuntimeClass* eto()
+    internal static unsafe CRuntimeClass* GetDialogRuntimeClass()
     {
-        return _eto;
+        return _dialogClass;
     }
 
     internal static unsafe AFX_MSGMAP* GetPropertyPageMessageMap()
