@@ -6,24 +6,24 @@ using Microsoft.Win32;
 
 internal partial class Module1
 {
-    internal static unsafe string cml(CConfigWizApp* _this, uint nID)
+    internal static unsafe string LoadString(CConfigWizApp* _this, uint nID)
     {
         return AfxLoadString(nID);
     }
 
-    internal static unsafe string cln(CConfigWizApp* _this, uint nID)
+    internal static unsafe string GetProgramPath(CConfigWizApp* _this, uint nID)
     {
         // The program named by string nID, in the folder the wizard runs from; an absolute path stays as it is.
-        return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, cml(_this, nID));
+        return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LoadString(_this, nID));
     }
 
-    internal static unsafe void clo(CConfigWizApp* _this)
+    internal static unsafe void PrepareLaunch(CConfigWizApp* _this)
     {
         // What runs before the two launches is not in the code.
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool clw(CConfigWizApp* _this, string path, bool bAskRetry, string[] args)
+    internal static unsafe bool LaunchProgram(CConfigWizApp* _this, string path, bool bAskRetry, string[] args)
     {
         while (true)
         {
@@ -52,7 +52,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe RegistryKey cmp(CConfigWizApp* _this, string root, string component, bool bWritable, bool bCreateKey, string subKey)
+    internal static unsafe RegistryKey OpenRegistryKey(CConfigWizApp* _this, string root, string component, bool bWritable, bool bCreateKey, string subKey)
     {
         string name = root + "\\" + component;
         if (!string.IsNullOrEmpty(subKey))
@@ -62,7 +62,7 @@ internal partial class Module1
         return bCreateKey ? Registry.LocalMachine.CreateSubKey(name) : Registry.LocalMachine.OpenSubKey(name, bWritable);
     }
 
-    internal static void czi()
+    internal static void ExitCleanup()
     {
         // The code names no object for the exit routine to destroy.
     }

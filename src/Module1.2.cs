@@ -94,7 +94,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		// The caller owns the returned page and reaches it through its CObject base.
@@ -138,7 +138,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -171,7 +171,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -209,7 +209,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -242,7 +242,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -348,7 +348,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -431,7 +431,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -489,7 +489,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -522,7 +522,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -560,7 +560,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -627,7 +627,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -665,7 +665,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -698,7 +698,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -736,7 +736,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -790,7 +790,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -839,7 +839,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -877,7 +877,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -958,7 +958,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -996,7 +996,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1078,7 +1078,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1116,7 +1116,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1154,7 +1154,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1192,7 +1192,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1234,7 +1234,7 @@ internal partial class Module1
 				}
 				else
 				{
-					result = czm(ptr, 0L, false);
+					result = InitBstrData(ptr, 0L, false);
 					flag = true;
 				}
 			}
@@ -1279,7 +1279,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1335,7 +1335,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1374,7 +1374,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cla), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
 			}
 		}
 		return (CObject*)result;

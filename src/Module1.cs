@@ -31,12 +31,12 @@ internal partial class Module1
         return (SWConfigDataSharedLib.Tracing.STraceInfo)gCHandle.Target;
     }
 
-    internal static unsafe void cjg(msclr.interop.details.bg* _this)
+    internal static unsafe void DestroyCharBuffer(msclr.interop.details.char_buffer* _this)
     {
-        eqg(*(long*)_this);
+        DeleteArray(*(long*)_this);
     }
 
-    internal unsafe static void cjl(sbyte* pBuff, sbyte* pszFixedBuffer, int nFixedBufferLength)
+    internal unsafe static void AtlConvFreeMemory(sbyte* pBuff, sbyte* pszFixedBuffer, int nFixedBufferLength)
     {
         // The caller's fixed stack buffer is never freed; only a heap buffer that replaced it is
         // released.
@@ -46,7 +46,7 @@ internal partial class Module1
         }
     }
 
-    internal static void cjo()
+    internal static void AtlThrowLastWin32()
     {
         // Must be read before any other call that could overwrite the thread's last error.
         uint err = GetLastError();
@@ -62,10 +62,10 @@ internal partial class Module1
         {
             hr = ((err & 0xFFFFu) | 0x80070000u);
         }
-        cjp((int)hr);
+        AtlThrowImpl((int)hr);
     }
 
-    internal static void cjp(int hr)
+    internal static void AtlThrowImpl(int hr)
     {
         // E_OUTOFMEMORY is raised as an MFC memory exception instead of an OLE exception, so
         // callers catching CMemoryException see allocation failures.
@@ -92,9 +92,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ckm(CCancelDlg* _this)
+    internal static unsafe void DestroyCancelDlg(CCancelDlg* _this)
     {
-        eqn((CDialog*)_this);
+        DestroyDialog((CDialog*)_this);
     }
 
     internal static unsafe AFX_MSGMAP* GetCancelDlgMessageMap(CCancelDlg* _this)
@@ -102,14 +102,14 @@ internal partial class Module1
         return GetCancelDlgMessageMap();
     }
 
-    internal static unsafe int ckt(CDialog* _this, uint nIDTemplate, CWnd* pParentWnd)
+    internal static unsafe int CreateDialog(CDialog* _this, uint nIDTemplate, CWnd* pParentWnd)
     {
         // Truncates the template ID to 16 bits before forwarding it to the overload that takes a
         // 64-bit value.
-        return ckt(_this, (ulong)(ushort)nIDTemplate, pParentWnd);
+        return CreateDialog(_this, (ulong)(ushort)nIDTemplate, pParentWnd);
     }
 
-    internal unsafe static void ckw(CObject* _this, CDumpContext* dc)
+    internal unsafe static void Dump(CObject* _this, CDumpContext* dc)
     {
     }
 
@@ -117,15 +117,15 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void cky(CObject* _this, CArchive* ar)
+    internal unsafe static void Serialize(CObject* _this, CArchive* ar)
     {
     }
 
-    internal unsafe static void ckz(CWnd* _this, CDataExchange* pDX)
+    internal unsafe static void DoDataExchange(CWnd* _this, CDataExchange* pDX)
     {
     }
 
-    internal static unsafe void cla(void* p)
+    internal static unsafe void OperatorDelete(void* p)
     {
         delete(p);
     }
@@ -147,7 +147,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cls(CConfigWizApp* _this, [MarshalAs(UnmanagedType.U1)] bool bAskRetry, [MarshalAs(UnmanagedType.U1)] bool bIpPbxConfigMode)
+    internal static unsafe bool LaunchComponents(CConfigWizApp* _this, [MarshalAs(UnmanagedType.U1)] bool bAskRetry, [MarshalAs(UnmanagedType.U1)] bool bIpPbxConfigMode)
     {
         string[] array = null;
         // The extra argument is passed only in IP PBX configuration mode; otherwise the second
@@ -157,15 +157,15 @@ internal partial class Module1
             array = new string[1] { "setup" };
         }
         // Runs before either launch.
-        clo(_this);
+        PrepareLaunch(_this);
         // Uses a non-short-circuit AND so the second launch runs even when the first fails; the
         // result is true only if both succeed.
-        return clw(_this, cln(_this, 117u), bAskRetry, null) & clw(_this, cln(_this, 110u), bAskRetry, array);
+        return LaunchProgram(_this, GetProgramPath(_this, 117u), bAskRetry, null) & LaunchProgram(_this, GetProgramPath(_this, 110u), bAskRetry, array);
     }
 
-    internal static unsafe Microsoft.Win32.RegistryKey cmo(CConfigWizApp* _this, string strComponentName, [MarshalAs(UnmanagedType.U1)] bool bWritable, [MarshalAs(UnmanagedType.U1)] bool bCreateKey, string strSubKey)
+    internal static unsafe Microsoft.Win32.RegistryKey OpenComponentKey(CConfigWizApp* _this, string strComponentName, [MarshalAs(UnmanagedType.U1)] bool bWritable, [MarshalAs(UnmanagedType.U1)] bool bCreateKey, string strSubKey)
     {
-        return cmp(_this, cml(_this, 125u), strComponentName, bWritable, bCreateKey, strSubKey);
+        return OpenRegistryKey(_this, LoadString(_this, 125u), strComponentName, bWritable, bCreateKey, strSubKey);
     }
 
     [System.Security.SecurityCritical]
@@ -361,17 +361,17 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* coz(ulong nSize)
+    internal static unsafe void* OperatorNew(ulong nSize)
     {
         return @new(nSize);
     }
 
-    internal static unsafe int cpa(CBitmap* _this, uint nIDResource)
+    internal static unsafe int LoadBitmap(CBitmap* _this, uint nIDResource)
     {
         // Only the low 16 bits of the ID are kept, as the resource-lookup form of an integer ID
         // needs.
         long num = (ushort)nIDResource;
-        return eri((CGdiObject*)_this, (void*)LoadBitmapW(AfxFindResourceHandle(num, 2L), num));
+        return Attach((CGdiObject*)_this, (void*)LoadBitmapW(AfxFindResourceHandle(num, 2L), num));
     }
 
     internal unsafe static void cpd(CObject* _this)
@@ -433,15 +433,15 @@ internal partial class Module1
         return GetDialogConfigureFaxFwdMessageMap();
     }
 
-    internal unsafe static long csl(CDialogConfigureFaxFwd* _this, ulong wParam, long lParam)
+    internal unsafe static long OnKickIdle(CDialogConfigureFaxFwd* _this, ulong wParam, long lParam)
     {
-        etg((CWnd*)_this, (CCmdTarget*)_this, 0);
+        UpdateDialogControls((CWnd*)_this, (CCmdTarget*)_this, 0);
         return 0L;
     }
 
-    internal unsafe static void csr(std.fa* _this)
+    internal unsafe static void DestroyIntVector(std.vector_int* _this)
     {
-        csw(_this);
+        TidyIntVector(_this);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -481,28 +481,28 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static void csx(std.fa* _this, int* _First, int* _Last)
+    internal unsafe static void DestroyIntRange(std.vector_int* _this, int* _First, int* _Last)
     {
     }
 
-    internal unsafe static std.fc* csy(std.fc* _this, int* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std.vector_int_iterator* InitIntVectorIterator(std.vector_int_iterator* _this, int* _Parg, std._Container_base0* _Pvector)
     {
         *(long*)_this = (long)_Parg;
         return _this;
     }
 
-    internal unsafe static int* cte(std.fe* _this, ulong _Count)
+    internal unsafe static int* AllocateInts(std.allocator_int* _this, ulong _Count)
     {
         // Rejects counts whose byte size would overflow 64 bits when multiplied by 4, before the
         // multiplication happens.
         if (_Count > 4611686018427387903uL)
         {
-            cjy();
+            ThrowBadArrayNewLength();
         }
         ulong num = _Count * 4;
         // A zero count allocates nothing and yields null; requests of 4096 bytes or more take the
         // separate large-block path.
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
         return (int*)result;
     }
 
@@ -525,7 +525,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void* cus(std._Ref_count_base* _this, type_info* typeInfo)
+    internal static unsafe void* GetDeleter(std._Ref_count_base* _this, type_info* typeInfo)
     {
         return null;
     }
@@ -546,7 +546,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe char* cwd(utils.Command* c)
+    internal static unsafe char* GetCommandText(utils.Command* c)
     {
         return (char*)c;
     }
@@ -556,12 +556,12 @@ internal partial class Module1
         return 0u;
     }
 
-    internal static unsafe void cwv(std.fv* _this)
+    internal static unsafe void DestroyWCharPtrVector(std.vector_wchar_ptr* _this)
     {
-        cwx(_this);
+        TidyWCharPtrVector(_this);
     }
 
-    internal unsafe static void cxa(std.fv* _this, char** _First, char** _Last)
+    internal unsafe static void DestroyWCharPtrRange(std.vector_wchar_ptr* _this, char** _First, char** _Last)
     {
     }
 
@@ -571,38 +571,38 @@ internal partial class Module1
         // in 64 bits.
         if (_Count > 1152921504606846975uL)
         {
-            cjy();
+            ThrowBadArrayNewLength();
         }
         ulong num = _Count * 16;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
         return (std.fu*)result;
     }
 
-    internal unsafe static char** cxm(std.gb* _this, ulong _Count)
+    internal unsafe static char** AllocateWCharPtrs(std.allocator_wchar_ptr* _this, ulong _Count)
     {
         // Same guard for 8-byte pointer elements.
         if (_Count > 2305843009213693951uL)
         {
-            cjy();
+            ThrowBadArrayNewLength();
         }
         ulong num = _Count * 8;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
         return (char**)result;
     }
 
-    internal static unsafe utils.FeatureId cxu(utils.FeatureADAM* _this)
+    internal static unsafe utils.FeatureId GetFeatureADAMId(utils.FeatureADAM* _this)
     {
         return utils.FeatureId.ADAM;
     }
 
-    internal static unsafe utils.FeatureId cxy(utils.FeatureADAMTools* _this)
+    internal static unsafe utils.FeatureId GetFeatureADAMToolsId(utils.FeatureADAMTools* _this)
     {
         return utils.FeatureId.ADAMTools;
     }
 
-    internal static unsafe void cyn(CInfoDlg* _this)
+    internal static unsafe void DestroyInfoDlg(CInfoDlg* _this)
     {
-        eqn((CDialog*)_this);
+        DestroyDialog((CDialog*)_this);
     }
 
     internal static unsafe AFX_MSGMAP* GetInfoDlgMessageMap(CInfoDlg* _this)
@@ -618,24 +618,24 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void czh()
+    internal static unsafe void RegisterExitCleanup()
     {
         // Registers a cleanup routine to run when the module exits.
-        _atexit_m((delegate*<void>)&czi);
+        _atexit_m((delegate*<void>)&ExitCleanup);
     }
 
-    internal static unsafe void czk(_bstr_t* _this)
+    internal static unsafe void FreeBstr(_bstr_t* _this)
     {
         // Releases once and zeroes the pointer, so a second call does nothing.
         ulong num = (ulong)(*(long*)_this);
         if (num != 0)
         {
-            czn(num);
+            ReleaseBstrData(num);
             *(long*)_this = 0L;
         }
     }
 
-    internal unsafe static _bstr_t* czl(_bstr_t* _this, _bstr_t* s)
+    internal unsafe static _bstr_t* AppendBstr(_bstr_t* _this, _bstr_t* s)
     {
         _bstr_t.Data_t* result;
         _bstr_t.Data_t* data_t = (_bstr_t.Data_t*)@new(24uL);
@@ -646,7 +646,7 @@ internal partial class Module1
         {
             if (data_t != null)
             {
-                result = czm(data_t, _this, s);
+                result = InitBstrData(data_t, _this, s);
                 flag = true;
             }
             else
@@ -672,54 +672,54 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)_this);
         if (num != 0)
         {
-            czn(num);
+            ReleaseBstrData(num);
             *(long*)_this = 0L;
         }
         *(long*)_this = (long)result;
         return _this;
     }
 
-    internal static unsafe void czp(_variant_t* _this)
+    internal static unsafe void ClearVariant(_variant_t* _this)
     {
         VariantClear((tagVARIANT*)_this);
     }
 
-    internal unsafe static std.bh* czy(std.bh* _this, std.bh* _Right)
+    internal unsafe static std.wstring* AssignWString(std.wstring* _this, std.wstring* _Right)
     {
         // Self-assignment is skipped because clearing the target first would destroy the source.
         if (_this != _Right)
         {
-            crd(_this);
-            dab(_this, _Right);
+            TidyWString(_this);
+            CopyWString(_this, _Right);
         }
         return _this;
     }
 
-    internal unsafe static ulong dac(std.bh* _this)
+    internal unsafe static ulong WStringMaxSize(std.wstring* _this)
     {
         // The limit is one less than the largest signed 64-bit value.
         return 9223372036854775806uL;
     }
 
-    internal unsafe static char* dae(std.bs* _this, ulong _Count)
+    internal unsafe static char* AllocateWChars(std.allocator_wchar* _this, ulong _Count)
     {
         // Same guard for 2-byte wide characters.
         if (_Count > 9223372036854775807uL)
         {
-            cjy();
+            ThrowBadArrayNewLength();
         }
         ulong num = _Count * 2;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)cjz(num)));
+        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
         return (char*)result;
     }
 
-    internal unsafe static void dal(CUserBrowser* _this, CDataExchange* pDX)
+    internal unsafe static void DoDataExchange(CUserBrowser* _this, CDataExchange* pDX)
     {
     }
 
-    internal unsafe static long dar(CUserBrowser* _this)
+    internal unsafe static long DoModal(CUserBrowser* _this)
     {
-        return ery((CDialog*)_this);
+        return DoModal((CDialog*)_this);
     }
 
     internal static unsafe AFX_MSGMAP* GetUserBrowserMessageMap(CUserBrowser* _this)
@@ -727,7 +727,7 @@ internal partial class Module1
         return GetUserBrowserMessageMap();
     }
 
-    internal static unsafe void* dbj(char* fileName)
+    internal static unsafe void* CreateFile(char* fileName)
     {
         // Opens for read and write with no sharing, always creating and truncating the file, with
         // normal attributes.
@@ -735,7 +735,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dbk(char* fileName)
+    internal static unsafe bool DeleteFile(char* fileName)
     {
         // Compares with 1 exactly, so any nonzero result other than 1 also counts as failure.
         return 1 == DeleteFileW(fileName);
@@ -766,7 +766,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageAccount);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageAccount);
             }
         }
         return (CObject*)result;
@@ -804,7 +804,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageAdExtension);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageAdExtension);
             }
         }
         return (CObject*)result;
@@ -842,7 +842,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageConferenceMgr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageConferenceMgr);
             }
         }
         return (CObject*)result;
@@ -880,7 +880,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageDatabase);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageDatabase);
             }
         }
         return (CObject*)result;
@@ -1016,7 +1016,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageError);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageError);
             }
         }
         return (CObject*)result;
@@ -1049,7 +1049,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageExternal);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageExternal);
             }
         }
         return (CObject*)result;
@@ -1082,7 +1082,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxChannel);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxChannel);
             }
         }
         return (CObject*)result;
@@ -1115,7 +1115,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1148,7 +1148,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1181,7 +1181,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1219,7 +1219,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxJobsUpgrade);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxJobsUpgrade);
             }
         }
         return (CObject*)result;
@@ -1252,7 +1252,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&cla, (void*)cWizPageFaxProgress);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxProgress);
             }
         }
         return (CObject*)result;

@@ -40,7 +40,7 @@ internal partial class Module1
         delete(p);
     }
 
-    internal static unsafe void eqg(long p)
+    internal static unsafe void DeleteArray(long p)
     {
         delete((void*)p);
     }

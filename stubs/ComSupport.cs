@@ -33,7 +33,7 @@ internal unsafe struct tagVARIANT
 
 internal partial class Module1
 {
-    internal static unsafe _bstr_t.Data_t* czm(_bstr_t.Data_t* d, long bstr, bool fCopy)
+    internal static unsafe _bstr_t.Data_t* InitBstrData(_bstr_t.Data_t* d, long bstr, bool fCopy)
     {
         d->m_wstr = (fCopy && bstr != 0) ? (char*)Marshal.StringToBSTR(Marshal.PtrToStringBSTR((IntPtr)bstr)) : (char*)bstr;
         d->m_str = null;
@@ -41,7 +41,7 @@ internal partial class Module1
         return d;
     }
 
-    internal static unsafe _bstr_t.Data_t* czm(_bstr_t.Data_t* d, _bstr_t* s1, _bstr_t* s2)
+    internal static unsafe _bstr_t.Data_t* InitBstrData(_bstr_t.Data_t* d, _bstr_t* s1, _bstr_t* s2)
     {
         d->m_wstr = (char*)Marshal.StringToBSTR(BstrText(s1) + BstrText(s2));
         d->m_str = null;
@@ -54,7 +54,7 @@ internal partial class Module1
         return (s->m_Data == null || s->m_Data->m_wstr == null) ? "" : Marshal.PtrToStringBSTR((IntPtr)s->m_Data->m_wstr);
     }
 
-    internal static unsafe void czn(ulong data)
+    internal static unsafe void ReleaseBstrData(ulong data)
     {
         _bstr_t.Data_t* d = (_bstr_t.Data_t*)data;
         if (--d->m_RefCount == 0)

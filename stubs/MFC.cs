@@ -158,30 +158,26 @@ internal partial class Module1
     }
 
     // CDialog::Create
-    internal static unsafe int ckt(CDialog* d, ulong templateName, CWnd* parent)
+    internal static unsafe int CreateDialog(CDialog* d, ulong templateName, CWnd* parent)
     {
         d->m_lpszTemplateName = (char*)templateName;
         return 0;
     }
 
-    // CDialog's destructor
-    internal static unsafe void eqn(CDialog* d)
+    internal static unsafe void DestroyDialog(CDialog* d)
     {
     }
 
-    // CWnd::UpdateDialogControls
-    internal static unsafe void etg(CWnd* w, CCmdTarget* target, int disableIfNoHandler)
+    internal static unsafe void UpdateDialogControls(CWnd* w, CCmdTarget* target, int disableIfNoHandler)
     {
     }
 
-    // CDialog::DoModal
-    internal static unsafe long ery(CDialog* d)
+    internal static unsafe long DoModal(CDialog* d)
     {
         return -1L;
     }
 
-    // CGdiObject::Attach
-    internal static unsafe int eri(CGdiObject* o, void* h)
+    internal static unsafe int Attach(CGdiObject* o, void* h)
     {
         if (h == null)
         {

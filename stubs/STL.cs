@@ -8,8 +8,7 @@ namespace std
     {
     }
 
-    // std::wstring
-    internal unsafe struct bh
+    internal unsafe struct wstring
     {
         internal char* _Ptr;
         internal ulong _Mysize;
@@ -30,7 +29,7 @@ namespace std
         }
     }
 
-    internal struct bs
+    internal struct allocator_wchar
     {
     }
 
@@ -43,20 +42,19 @@ namespace std
     }
 
     // std::vector<int>
-    internal unsafe struct fa
+    internal unsafe struct vector_int
     {
         internal int* _Myfirst;
         internal int* _Mylast;
         internal int* _Myend;
     }
 
-    // std::vector<int>::iterator
-    internal unsafe struct fc
+    internal unsafe struct vector_int_iterator
     {
         internal int* _Ptr;
     }
 
-    internal struct fe
+    internal struct allocator_int
     {
     }
 
@@ -66,7 +64,7 @@ namespace std
     }
 
     // std::vector<wchar_t*>
-    internal unsafe struct fv
+    internal unsafe struct vector_wchar_ptr
     {
         internal char** _Myfirst;
         internal char** _Mylast;
@@ -77,7 +75,7 @@ namespace std
     {
     }
 
-    internal struct gb
+    internal struct allocator_wchar_ptr
     {
     }
 
@@ -92,18 +90,18 @@ namespace std
 
 internal partial class Module1
 {
-    internal static void cjy()
+    internal static void ThrowBadArrayNewLength()
     {
         // bad_array_new_length derives from bad_alloc.
         throw new OutOfMemoryException("bad array new length");
     }
 
-    internal static unsafe void* cjz(ulong bytes)
+    internal static unsafe void* AllocateLargeBlock(ulong bytes)
     {
         return @new(bytes);
     }
 
-    internal static unsafe void crd(std.bh* s)
+    internal static unsafe void TidyWString(std.wstring* s)
     {
         delete(s->_Ptr);
         s->_Ptr = null;
@@ -111,10 +109,10 @@ internal partial class Module1
         s->_Myres = 0;
     }
 
-    internal static unsafe void dab(std.bh* s, std.bh* right)
+    internal static unsafe void CopyWString(std.wstring* s, std.wstring* right)
     {
         ulong size = right->_Mysize;
-        char* buf = dae(null, size + 1);
+        char* buf = AllocateWChars(null, size + 1);
         Buffer.MemoryCopy(right->_Ptr, buf, size * 2, size * 2);
         buf[size] = '\0';
         s->_Ptr = buf;
@@ -122,7 +120,7 @@ internal partial class Module1
         s->_Myres = size;
     }
 
-    internal static unsafe void csw(std.fa* v)
+    internal static unsafe void TidyIntVector(std.vector_int* v)
     {
         delete(v->_Myfirst);
         v->_Myfirst = null;
@@ -130,7 +128,7 @@ internal partial class Module1
         v->_Myend = null;
     }
 
-    internal static unsafe void cwx(std.fv* v)
+    internal static unsafe void TidyWCharPtrVector(std.vector_wchar_ptr* v)
     {
         delete(v->_Myfirst);
         v->_Myfirst = null;

@@ -1,7 +1,7 @@
-// Stand-in for msclr, C++/CLI's marshalling library: the buffer node that cjg frees.
+// Stand-in for msclr, C++/CLI's marshalling library: the buffer node that DestroyCharBuffer frees.
 namespace msclr.interop.details
 {
-    internal unsafe struct bg
+    internal unsafe struct char_buffer
     {
         internal void* _ptr;
     }

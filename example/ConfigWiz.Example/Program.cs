@@ -10,6 +10,6 @@ internal static class Program
         {
             Console.WriteLine(address + ": " + (Module1.IsHostAndPort(page, address) ? "host and port" : "not host and port"));
         }
-        Module1.cla(page);
+        Module1.OperatorDelete(page);
     }
 }

@@ -56,14 +56,14 @@ public unsafe class AppTests : IDisposable
     [Fact]
     public void LaunchesBothComponents()
     {
-        Assert.True(Module1.cls(null, false, false));
+        Assert.True(Module1.LaunchComponents(null, false, false));
         Assert.Equal(new[] { "first:", "second:" }, Launched());
     }
 
     [Fact]
     public void OnlyTheSecondGetsSetupInIpPbxMode()
     {
-        Assert.True(Module1.cls(null, false, true));
+        Assert.True(Module1.LaunchComponents(null, false, true));
         Assert.Equal(new[] { "first:", "second:setup" }, Launched());
     }
 
@@ -71,11 +71,11 @@ public unsafe class AppTests : IDisposable
     public void TheSecondRunsWhenTheFirstFailsAndEitherFailureFails()
     {
         Program(_first, "first", 1);
-        Assert.False(Module1.cls(null, false, false));
+        Assert.False(Module1.LaunchComponents(null, false, false));
         Assert.Equal(new[] { "first:", "second:" }, Launched());
         Program(_first, "first", 0);
         Program(_second, "second", 3);
-        Assert.False(Module1.cls(null, false, false));
+        Assert.False(Module1.LaunchComponents(null, false, false));
     }
 
     [Fact]
@@ -89,10 +89,10 @@ public unsafe class AppTests : IDisposable
         {
             Console.SetOut(asked);
             Console.SetIn(new StringReader("retry\n"));
-            Assert.False(Module1.cls(null, false, false));
+            Assert.False(Module1.LaunchComponents(null, false, false));
             Assert.Equal("", asked.ToString());
             // retry launches again; the end of input cancels.
-            Assert.False(Module1.cls(null, true, false));
+            Assert.False(Module1.LaunchComponents(null, true, false));
             Assert.Equal(new[] { _first, _first }, asked.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
         finally
@@ -107,28 +107,28 @@ public unsafe class AppTests : IDisposable
     public void AProgramThatCannotStartFails()
     {
         Strings(Path.Combine(_dir, "missing"), _second);
-        Assert.False(Module1.cls(null, false, false));
+        Assert.False(Module1.LaunchComponents(null, false, false));
         Assert.Equal(new[] { "second:" }, Launched());
     }
 
     [Fact]
     public void AComponentKeyIsCreatedThenOpenedAsAsked()
     {
-        using (RegistryKey created = Module1.cmo(null, "Fax", false, true, "Jobs"))
+        using (RegistryKey created = Module1.OpenComponentKey(null, "Fax", false, true, "Jobs"))
         {
             Assert.Equal(@"HKEY_LOCAL_MACHINE\" + _root + @"\Fax\Jobs", created.Name, ignoreCase: true);
             created.SetValue("Created", 1);
         }
-        using (RegistryKey readOnly = Module1.cmo(null, "Fax", false, false, "Jobs"))
+        using (RegistryKey readOnly = Module1.OpenComponentKey(null, "Fax", false, false, "Jobs"))
         {
             Assert.Equal(1, readOnly.GetValue("Created"));
             Assert.Throws<UnauthorizedAccessException>(() => readOnly.SetValue("Other", 2));
         }
-        using (RegistryKey writable = Module1.cmo(null, "Fax", true, false, "Jobs"))
+        using (RegistryKey writable = Module1.OpenComponentKey(null, "Fax", true, false, "Jobs"))
         {
             writable.SetValue("Other", 2);
         }
-        using (RegistryKey component = Module1.cmo(null, "Fax", false, false, ""))
+        using (RegistryKey component = Module1.OpenComponentKey(null, "Fax", false, false, ""))
         {
             Assert.Equal(@"HKEY_LOCAL_MACHINE\" + _root + @"\Fax", component.Name, ignoreCase: true);
         }
@@ -137,7 +137,7 @@ public unsafe class AppTests : IDisposable
     [Fact]
     public void AMissingKeyIsNullUnlessCreated()
     {
-        Assert.Null(Module1.cmo(null, "Fax", true, false, "Jobs"));
+        Assert.Null(Module1.OpenComponentKey(null, "Fax", true, false, "Jobs"));
         Assert.Null(Registry.LocalMachine.OpenSubKey(_root));
     }
 }

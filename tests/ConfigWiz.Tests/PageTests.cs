@@ -78,7 +78,7 @@ public unsafe class PageTests
             {
                 Assert.Equal((IntPtr)Module1.GetConfigWizPageMessageMap(), BaseMap(page.MessageMap((IntPtr)p)));
             }
-            Module1.cla(p);
+            Module1.OperatorDelete(p);
         }
     }
 
@@ -110,15 +110,15 @@ public unsafe class PageTests
             Assert.Equal(dialog, BaseMap(map));
         }
         CDialog d = default;
-        Assert.Equal(0, Module1.ckt(&d, 0x10065u, null));
+        Assert.Equal(0, Module1.CreateDialog(&d, 0x10065u, null));
         Assert.Equal(0x65L, (long)d.m_lpszTemplateName);
         CUserBrowser browser;
-        Assert.Equal(-1L, Module1.dar(&browser));
+        Assert.Equal(-1L, Module1.DoModal(&browser));
         CDialogConfigureFaxFwd fwd;
-        Assert.Equal(0L, Module1.csl(&fwd, 0, 0));
+        Assert.Equal(0L, Module1.OnKickIdle(&fwd, 0, 0));
         CCancelDlg cancel;
-        Module1.ckm(&cancel);
+        Module1.DestroyCancelDlg(&cancel);
         CInfoDlg info;
-        Module1.cyn(&info);
+        Module1.DestroyInfoDlg(&info);
     }
 }

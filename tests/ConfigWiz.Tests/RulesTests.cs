@@ -11,7 +11,7 @@ public unsafe class RulesTests
     {
         var page = (WizPages.CWizPageLicenseTestServer*)Module1.CreateWizPageLicenseTestServer();
         Assert.True(Module1.IsHostAndPort(page, "srv:5000"));
-        Module1.cla(page);
+        Module1.OperatorDelete(page);
     }
 
     [Fact]
