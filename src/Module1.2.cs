@@ -39,7 +39,7 @@ internal partial class Module1
 		// same. Storing null releases the old WorkThread for collection without freeing the
 		// handle.
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -60,7 +60,7 @@ internal partial class Module1
 		// The handle is allocated as a normal (not pinned) handle with no target. It keeps
 		// whatever Set stores alive until Free is called, and each Init allocates a new handle.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -79,9 +79,9 @@ internal partial class Module1
 		{
 			// A failed allocation returns null to the caller instead of throwing, so callers must
 			// check the result.
-			if (ptr == (CWizPageFaxSummary*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageFaxSummary*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -94,7 +94,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		// The caller owns the returned page and reaches it through its CObject base.
@@ -123,9 +123,9 @@ internal partial class Module1
 		CWizPageFinished* result;
 		try
 		{
-			if (ptr == (CWizPageFinished*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageFinished*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -138,7 +138,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -156,9 +156,9 @@ internal partial class Module1
 		WizPages.CWizPageIMSetup* result;
 		try
 		{
-			if (ptr == (WizPages.CWizPageIMSetup*)null)
+			if (ptr == null)
 			{
-				result = (WizPages.CWizPageIMSetup*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -171,7 +171,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -194,9 +194,9 @@ internal partial class Module1
 		CWizPageIntro* result;
 		try
 		{
-			if (ptr == (CWizPageIntro*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageIntro*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -209,7 +209,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -227,9 +227,9 @@ internal partial class Module1
 		WizPages.CWizPageLicenseActivationKey* result;
 		try
 		{
-			if (ptr == (WizPages.CWizPageLicenseActivationKey*)null)
+			if (ptr == null)
 			{
-				result = (WizPages.CWizPageLicenseActivationKey*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -242,7 +242,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -279,7 +279,7 @@ internal partial class Module1
 	internal static unsafe ActivationKeyWorkThreadRoot* SetActivationKeyWorkThread(ActivationKeyWorkThreadRoot* root, WizPageLicenseActivationKey.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -299,7 +299,7 @@ internal partial class Module1
 		// The new handle starts with a null target, so Get returns null until Set stores a
 		// WorkThread.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -322,7 +322,7 @@ internal partial class Module1
 		// The handle starts with a null target, so GetLicenses returns null until SetLicenses is
 		// called.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -333,9 +333,9 @@ internal partial class Module1
 		WizPages.CWizPageLicenseActivationRequest* result;
 		try
 		{
-			if (ptr == (WizPages.CWizPageLicenseActivationRequest*)null)
+			if (ptr == null)
 			{
-				result = (WizPages.CWizPageLicenseActivationRequest*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -348,7 +348,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -385,7 +385,7 @@ internal partial class Module1
 	internal static unsafe ActivationRequestWorkThreadRoot* SetActivationRequestWorkThread(ActivationRequestWorkThreadRoot* root, WizPageLicenseActivationRequest.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -405,7 +405,7 @@ internal partial class Module1
 		// A new handle is allocated with a null target. Calling Init twice on one slot drops the
 		// first handle without freeing it.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -416,9 +416,9 @@ internal partial class Module1
 		CWizPageLicenseList* result;
 		try
 		{
-			if (ptr == (CWizPageLicenseList*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageLicenseList*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -431,7 +431,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -463,7 +463,7 @@ internal partial class Module1
 		// Only the handle target is replaced, so the slot value stays stable for native code
 		// holding it.
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -474,9 +474,9 @@ internal partial class Module1
 		CWizPageLicenseSelect* result;
 		try
 		{
-			if (ptr == (CWizPageLicenseSelect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageLicenseSelect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -489,7 +489,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -507,9 +507,9 @@ internal partial class Module1
 		CWizPageLicenseServer* result;
 		try
 		{
-			if (ptr == (CWizPageLicenseServer*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageLicenseServer*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -522,7 +522,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -545,9 +545,9 @@ internal partial class Module1
 		WizPages.CWizPageLicenseTestServer* result;
 		try
 		{
-			if (ptr == (WizPages.CWizPageLicenseTestServer*)null)
+			if (ptr == null)
 			{
-				result = (WizPages.CWizPageLicenseTestServer*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -560,7 +560,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -589,16 +589,16 @@ internal partial class Module1
 		}
 		// The split uses the last colon, so only the text after the final colon counts as the
 		// port. For example, "[::1]:8080" gives host "[::1]" and port "8080".
-		int num = input.LastIndexOf(':');
-		if (num == -1)
+		int colon = input.LastIndexOf(':');
+		if (colon == -1)
 		{
 			return false;
 		}
-		string text = input.Substring(0, num);
-		string text2 = input.Substring(num + 1);
+		string host = input.Substring(0, colon);
+		string port = input.Substring(colon + 1);
 		// Both sides must be non-empty. "srv:5000" returns true, while ":5000", "srv:" and "srv"
 		// return false.
-		if (text.Length != 0 && text2.Length != 0)
+		if (host.Length != 0 && port.Length != 0)
 		{
 			return true;
 		}
@@ -612,9 +612,9 @@ internal partial class Module1
 		CWizPageLicenseUpdate* result;
 		try
 		{
-			if (ptr == (CWizPageLicenseUpdate*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageLicenseUpdate*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -627,7 +627,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -650,9 +650,9 @@ internal partial class Module1
 		CWizPagePhoneWhitelistUpdate* result;
 		try
 		{
-			if (ptr == (CWizPagePhoneWhitelistUpdate*)null)
+			if (ptr == null)
 			{
-				result = (CWizPagePhoneWhitelistUpdate*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -665,7 +665,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -683,9 +683,9 @@ internal partial class Module1
 		CWizPageRemoteConnectorHint* result;
 		try
 		{
-			if (ptr == (CWizPageRemoteConnectorHint*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageRemoteConnectorHint*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -698,7 +698,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -721,9 +721,9 @@ internal partial class Module1
 		CWizPageServices* result;
 		try
 		{
-			if (ptr == (CWizPageServices*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageServices*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -736,7 +736,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -775,9 +775,9 @@ internal partial class Module1
 		CWizPageSqlConnect* result;
 		try
 		{
-			if (ptr == (CWizPageSqlConnect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlConnect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -790,7 +790,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -813,7 +813,7 @@ internal partial class Module1
 		// The SDBConnection stays reachable through the handle until it is replaced or the handle
 		// is freed.
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -824,9 +824,9 @@ internal partial class Module1
 		CWizPageSqlInstallMode* result;
 		try
 		{
-			if (ptr == (CWizPageSqlInstallMode*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlInstallMode*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -839,7 +839,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -862,9 +862,9 @@ internal partial class Module1
 		CWizPageSqlProgress* result;
 		try
 		{
-			if (ptr == (CWizPageSqlProgress*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlProgress*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -877,7 +877,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -913,7 +913,7 @@ internal partial class Module1
 	internal static unsafe SqlProgressWorkThreadRoot* SetSqlProgressWorkThread(SqlProgressWorkThreadRoot* root, WizPageSqlProgress.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -932,7 +932,7 @@ internal partial class Module1
 	{
 		// The handle starts empty, so Get returns null until a WorkThread is stored.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -943,9 +943,9 @@ internal partial class Module1
 		CWizPageSqlReportConnect* result;
 		try
 		{
-			if (ptr == (CWizPageSqlReportConnect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlReportConnect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -958,7 +958,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -981,9 +981,9 @@ internal partial class Module1
 		CWizPageSqlReportDatabase* result;
 		try
 		{
-			if (ptr == (CWizPageSqlReportDatabase*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlReportDatabase*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -996,7 +996,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1033,7 +1033,7 @@ internal partial class Module1
 	internal static unsafe SqlReportDatabaseWorkThreadRoot* SetSqlReportDatabaseWorkThread(SqlReportDatabaseWorkThreadRoot* root, WizPageSqlReportDatabase.WorkThread target)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)root));
-		handle.Target = (object)target;
+		handle.Target = target;
 		return root;
 	}
 
@@ -1052,7 +1052,7 @@ internal partial class Module1
 	{
 		// A new handle is allocated with a null target, and each call allocates one more handle.
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(long*)root = (long)((void*)value);
+		*(long*)root = (long)value;
 		return root;
 	}
 
@@ -1063,9 +1063,9 @@ internal partial class Module1
 		CWizPageSqlReportDbSelect* result;
 		try
 		{
-			if (ptr == (CWizPageSqlReportDbSelect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlReportDbSelect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1078,7 +1078,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1101,9 +1101,9 @@ internal partial class Module1
 		CWizPageSqlReportUserSelect* result;
 		try
 		{
-			if (ptr == (CWizPageSqlReportUserSelect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlReportUserSelect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1116,7 +1116,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1139,9 +1139,9 @@ internal partial class Module1
 		CWizPageSqlUserCreate* result;
 		try
 		{
-			if (ptr == (CWizPageSqlUserCreate*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlUserCreate*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1154,7 +1154,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1177,9 +1177,9 @@ internal partial class Module1
 		CWizPageSqlUserSelect* result;
 		try
 		{
-			if (ptr == (CWizPageSqlUserSelect*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageSqlUserSelect*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1192,7 +1192,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1229,7 +1229,7 @@ internal partial class Module1
 			{
 				if (ptr == null)
 				{
-					result = (_bstr_t.Data_t*)null;
+					result = null;
 					flag = true;
 				}
 				else
@@ -1245,7 +1245,7 @@ internal partial class Module1
 					delete(ptr, 24uL);
 				}
 			}
-			*(long*)bstr = (long)((void*)result);
+			*(long*)bstr = (long)result;
 			// An allocation failure leaves the slot at zero, and that is raised as a COM error
 			// instead of returning a null buffer.
 			if (*(long*)bstr == 0L)
@@ -1264,9 +1264,9 @@ internal partial class Module1
 		CWizPageVelvodexServer* result;
 		try
 		{
-			if (ptr == (CWizPageVelvodexServer*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageVelvodexServer*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1279,7 +1279,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1320,9 +1320,9 @@ internal partial class Module1
 		WizPages.CWizPageUCPortalAdminAccount* result;
 		try
 		{
-			if (ptr == (WizPages.CWizPageUCPortalAdminAccount*)null)
+			if (ptr == null)
 			{
-				result = (WizPages.CWizPageUCPortalAdminAccount*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1335,7 +1335,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1359,9 +1359,9 @@ internal partial class Module1
 		CWizPageWriteServer* result;
 		try
 		{
-			if (ptr == (CWizPageWriteServer*)null)
+			if (ptr == null)
 			{
-				result = (CWizPageWriteServer*)null;
+				result = null;
 				flag = true;
 			}
 			else
@@ -1374,7 +1374,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;

@@ -60,7 +60,7 @@ internal partial class Module1
         }
         else
         {
-            hr = ((err & 0xFFFFu) | 0x80070000u);
+            hr = (err & 0xFFFFu) | 0x80070000u;
         }
         AtlThrowImpl((int)hr);
     }
@@ -149,18 +149,18 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LaunchComponents(CConfigWizApp* _this, [MarshalAs(UnmanagedType.U1)] bool bAskRetry, [MarshalAs(UnmanagedType.U1)] bool bIpPbxConfigMode)
     {
-        string[] array = null;
+        string[] setupArgs = null;
         // The extra argument is passed only in IP PBX configuration mode; otherwise the second
         // launch gets no arguments, just like the first.
         if (bIpPbxConfigMode)
         {
-            array = new string[1] { "setup" };
+            setupArgs = new string[1] { "setup" };
         }
         // Runs before either launch.
         PrepareLaunch(_this);
         // Uses a non-short-circuit AND so the second launch runs even when the first fails; the
         // result is true only if both succeed.
-        return LaunchProgram(_this, GetProgramPath(_this, 117u), bAskRetry, null) & LaunchProgram(_this, GetProgramPath(_this, 110u), bAskRetry, array);
+        return LaunchProgram(_this, GetProgramPath(_this, 117u), bAskRetry, null) & LaunchProgram(_this, GetProgramPath(_this, 110u), bAskRetry, setupArgs);
     }
 
     internal static unsafe Microsoft.Win32.RegistryKey OpenComponentKey(CConfigWizApp* _this, string strComponentName, [MarshalAs(UnmanagedType.U1)] bool bWritable, [MarshalAs(UnmanagedType.U1)] bool bCreateKey, string strSubKey)
@@ -370,8 +370,8 @@ internal partial class Module1
     {
         // Only the low 16 bits of the ID are kept, as the resource-lookup form of an integer ID
         // needs.
-        long num = (ushort)nIDResource;
-        return Attach((CGdiObject*)_this, (void*)LoadBitmapW(AfxFindResourceHandle(num, 2L), num));
+        long id = (ushort)nIDResource;
+        return Attach((CGdiObject*)_this, LoadBitmapW(AfxFindResourceHandle(id, 2L), id));
     }
 
     internal unsafe static void cpd(CObject* _this)
@@ -499,10 +499,10 @@ internal partial class Module1
         {
             ThrowBadArrayNewLength();
         }
-        ulong num = _Count * 4;
+        ulong bytes = _Count * 4;
         // A zero count allocates nothing and yields null; requests of 4096 bytes or more take the
         // separate large-block path.
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
+        void* result = (bytes < 4096) ? ((bytes != 0) ? @new(bytes) : null) : AllocateLargeBlock(bytes);
         return (int*)result;
     }
 
@@ -573,8 +573,8 @@ internal partial class Module1
         {
             ThrowBadArrayNewLength();
         }
-        ulong num = _Count * 16;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
+        ulong bytes = _Count * 16;
+        void* result = (bytes < 4096) ? ((bytes != 0) ? @new(bytes) : null) : AllocateLargeBlock(bytes);
         return (std.fu*)result;
     }
 
@@ -585,8 +585,8 @@ internal partial class Module1
         {
             ThrowBadArrayNewLength();
         }
-        ulong num = _Count * 8;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
+        ulong bytes = _Count * 8;
+        void* result = (bytes < 4096) ? ((bytes != 0) ? @new(bytes) : null) : AllocateLargeBlock(bytes);
         return (char**)result;
     }
 
@@ -621,16 +621,16 @@ internal partial class Module1
     internal static unsafe void RegisterExitCleanup()
     {
         // Registers a cleanup routine to run when the module exits.
-        _atexit_m((delegate*<void>)&ExitCleanup);
+        _atexit_m(&ExitCleanup);
     }
 
     internal static unsafe void FreeBstr(_bstr_t* _this)
     {
         // Releases once and zeroes the pointer, so a second call does nothing.
-        ulong num = (ulong)(*(long*)_this);
-        if (num != 0)
+        ulong data = (ulong)(*(long*)_this);
+        if (data != 0)
         {
-            ReleaseBstrData(num);
+            ReleaseBstrData(data);
             *(long*)_this = 0L;
         }
     }
@@ -638,15 +638,15 @@ internal partial class Module1
     internal unsafe static _bstr_t* AppendBstr(_bstr_t* _this, _bstr_t* s)
     {
         _bstr_t.Data_t* result;
-        _bstr_t.Data_t* data_t = (_bstr_t.Data_t*)@new(24uL);
+        _bstr_t.Data_t* newData = (_bstr_t.Data_t*)@new(24uL);
         // The flag is set only once construction has finished or been skipped, so the finally
         // block frees the raw block only when the constructor throws.
         bool flag = false;
         try
         {
-            if (data_t != null)
+            if (newData != null)
             {
-                result = InitBstrData(data_t, _this, s);
+                result = InitBstrData(newData, _this, s);
                 flag = true;
             }
             else
@@ -659,7 +659,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete(data_t, 24uL);
+                delete(newData, 24uL);
             }
         }
         // A failed allocation is reported as E_OUTOFMEMORY instead of leaving a null data pointer.
@@ -669,10 +669,10 @@ internal partial class Module1
         }
         // The old data is released only after the new one is built, so a failure above leaves this
         // object unchanged.
-        ulong num = (ulong)(*(long*)_this);
-        if (num != 0)
+        ulong data = (ulong)(*(long*)_this);
+        if (data != 0)
         {
-            ReleaseBstrData(num);
+            ReleaseBstrData(data);
             *(long*)_this = 0L;
         }
         *(long*)_this = (long)result;
@@ -708,8 +708,8 @@ internal partial class Module1
         {
             ThrowBadArrayNewLength();
         }
-        ulong num = _Count * 2;
-        void* result = ((num < 4096) ? ((num != 0) ? @new(num) : null) : ((void*)AllocateLargeBlock(num)));
+        ulong bytes = _Count * 2;
+        void* result = (bytes < 4096) ? ((bytes != 0) ? @new(bytes) : null) : AllocateLargeBlock(bytes);
         return (char*)result;
     }
 
@@ -766,7 +766,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageAccount);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageAccount);
             }
         }
         return (CObject*)result;
@@ -804,7 +804,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageAdExtension);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageAdExtension);
             }
         }
         return (CObject*)result;
@@ -842,7 +842,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageConferenceMgr);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageConferenceMgr);
             }
         }
         return (CObject*)result;
@@ -880,7 +880,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageDatabase);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageDatabase);
             }
         }
         return (CObject*)result;
@@ -1016,7 +1016,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageError);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageError);
             }
         }
         return (CObject*)result;
@@ -1049,7 +1049,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageExternal);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageExternal);
             }
         }
         return (CObject*)result;
@@ -1082,7 +1082,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxChannel);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxChannel);
             }
         }
         return (CObject*)result;
@@ -1115,7 +1115,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1148,7 +1148,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1181,7 +1181,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxFwdUpgrade);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxFwdUpgrade);
             }
         }
         return (CObject*)result;
@@ -1219,7 +1219,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxJobsUpgrade);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxJobsUpgrade);
             }
         }
         return (CObject*)result;
@@ -1252,7 +1252,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)&OperatorDelete, (void*)cWizPageFaxProgress);
+                ___CxxCallUnwindDelDtor(&OperatorDelete, cWizPageFaxProgress);
             }
         }
         return (CObject*)result;
