@@ -14,7 +14,7 @@ public unsafe class HandleTests
 
     // Init gives a handle with no target, Set keeps the slot value and changes the target, each
     // getter gives it back, Free zeroes the slot.
-    private static void Slot<T, V>(Init<T> init, Set<T, V> set, V target, Free<T> free, params Get<T, V>[] gets) where T : unmanaged
+    private static void Slot<T, V>(Init<T> init, Set<T, V> set, V target, Free<T> free, params Get<T, V>[] gets) where T : unmanaged where V : class
     {
         long slot = 0;
         init((T*)&slot);
