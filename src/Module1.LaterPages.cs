@@ -10,9 +10,9 @@ using SWConfigDataSharedLib.Config;
 internal partial class Module1
 {
 	/// <summary>
-	/// Each FaxWorkThreadRoot slot holds the 64-bit value of a GCHandle, not an object pointer, so native memory
-	/// can refer to a managed WorkThread. Init must run before any Get, To or Set, and Free must
-	/// run exactly once at the end.
+	/// Each FaxWorkThreadRoot slot holds the 64-bit value of a GCHandle, not an object pointer,
+	/// so native memory can refer to a managed WorkThread. Init must run before any Get, To or
+	/// Set, and Free must run exactly once at the end.
 	/// </summary>
 	[SecuritySafeCritical]
 	internal static unsafe FaxConfigProgress.WorkThread GetFaxWorkThread(FaxWorkThreadRoot* root)
@@ -259,8 +259,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ActivationKeyWorkThreadRoot slot follows the same handle protocol as the fax WorkThread slot: Init, then Set or
-	/// Get, then Free exactly once.
+	/// The ActivationKeyWorkThreadRoot slot follows the same handle protocol as the fax
+	/// WorkThread slot: Init, then Set or Get, then Free exactly once.
 	/// </summary>
 	[SecuritySafeCritical]
 	internal static unsafe WizPageLicenseActivationKey.WorkThread GetActivationKeyWorkThread(ActivationKeyWorkThreadRoot* root)
@@ -365,8 +365,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ActivationRequestWorkThreadRoot slot follows the same Init, Set/Get, Free-once protocol as the other work-thread
-	/// slots.
+	/// The ActivationRequestWorkThreadRoot slot follows the same Init, Set/Get, Free-once
+	/// protocol as the other work-thread slots.
 	/// </summary>
 	[SecuritySafeCritical]
 	internal static unsafe WizPageLicenseActivationRequest.WorkThread GetActivationRequestWorkThread(ActivationRequestWorkThreadRoot* root)
@@ -1013,8 +1013,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The SqlReportDatabaseWorkThreadRoot slot holds the report-database WorkThread through a GCHandle, with the same Init,
-	/// Free-once rules as the other slots.
+	/// The SqlReportDatabaseWorkThreadRoot slot holds the report-database WorkThread through a
+	/// GCHandle, with the same Init, Free-once rules as the other slots.
 	/// </summary>
 	[SecuritySafeCritical]
 	internal static unsafe WizPageSqlReportDatabase.WorkThread GetSqlReportDatabaseWorkThread(SqlReportDatabaseWorkThreadRoot* root)
